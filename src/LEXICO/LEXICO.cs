@@ -68,6 +68,13 @@ namespace JALBETRO
 
 
         /// <summary>
+        /// Punto de entrada: compila con los parámetros de la línea de comandos.
+        /// </summary>
+        public static void Main(string[] args)
+        {
+            new LEXICO(args).compilar();
+        }
+        /// <summary>
         /// Constructor para el compilador.
         /// <param name="parametros">Recibe los parámetros de la línea de comandos</param>
         /// </summary>        
@@ -178,7 +185,7 @@ namespace JALBETRO
                     }
                     else if (temporal.StartsWith("/ruta_.net:"))
                     {
-                        string temporal1 = temporal.Remove(0, 11);
+                        string temporal1 = pars[i].Trim().Remove(0, 11);
                         this.ruta_ensamblados = temporal1;
                         if (this.ruta_ensamblados.Length > 0)
                         {
@@ -228,7 +235,7 @@ namespace JALBETRO
                     }
                     else if (temporal.StartsWith("/salida_mensajes:"))
                     {
-                        this.nombre_archivo_salida = this.path_actual + temporal.Remove(0, 17);
+                        this.nombre_archivo_salida = Path.Combine(this.path_actual, pars[i].Trim().Remove(0, 17));
                         senhal = true;
                     }
                     else if (temporal.StartsWith("/salida:"))

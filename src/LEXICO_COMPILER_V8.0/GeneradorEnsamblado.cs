@@ -213,15 +213,15 @@ namespace LEXICO
 				encontro=true;
 			}
 			//Segundo: Relativo
-			if (System.IO.File.Exists(path_local+"\\"+archivo))
+			if (System.IO.File.Exists(path_local+"/"+archivo))
 			{
-				System.IO.FileInfo fi=new System.IO.FileInfo(path_local+"\\"+archivo);
+				System.IO.FileInfo fi=new System.IO.FileInfo(path_local+"/"+archivo);
 				final=fi.FullName;
 				encontro=true;
 			}
-			if (System.IO.File.Exists(ruta_ensamblados+"\\"+archivo))
+			if (System.IO.File.Exists(ruta_ensamblados+"/"+archivo))
 			{
-				System.IO.FileInfo fi=new System.IO.FileInfo(ruta_ensamblados+"\\"+archivo);
+				System.IO.FileInfo fi=new System.IO.FileInfo(ruta_ensamblados+"/"+archivo);
 				final=fi.FullName;
 				plataforma=true;
 				encontro=true;
@@ -325,8 +325,8 @@ namespace LEXICO
 				{
 					archivo_sal=new StreamWriter(nombre_archivo_salida);
 				}
-				nombre_archivo_compilar=nombre_archivo_compilar.Replace("/","\\");
-				ruta_ensamblados=ruta_ensamblados.Replace("/","\\");
+				nombre_archivo_compilar=nombre_archivo_compilar.Replace("\\","/");
+				ruta_ensamblados=ruta_ensamblados.Replace("\\","/");
 				mostrarnl(version_compilador);
 				mostrarnl(ruta_ensamblados);
 				reconocer_incluya();
@@ -366,44 +366,44 @@ namespace LEXICO
 				pila_using.Add("System.Xml");
 				pila_using.Add("JALBETRO");
 				//JALBETRO
-				if (!existeEnsamblado(pila_ensamblados,windir+"\\Microsoft.NET\\Framework\\v2.0.50727\\JALBETRO.dll"))
+				if (!existeEnsamblado(pila_ensamblados,windir+"/Microsoft.NET/Framework/v2.0.50727/JALBETRO.dll"))
 				{
-					Ensamblado jalbetro=new Ensamblado(windir+"\\Microsoft.NET\\Framework\\v2.0.50727\\JALBETRO.dll");
+					Ensamblado jalbetro=new Ensamblado(windir+"/Microsoft.NET/Framework/v2.0.50727/JALBETRO.dll");
 					lector.cargar(jalbetro.Nombre);
 					mostrarnl("Cargando: JALBETRO.dll");
 					pila_ensamblados.Add(jalbetro);
 				}
-				if (!existeEnsamblado(pila_ensamblados,ruta_ensamblados+"\\System.Drawing.dll"))
+				if (!existeEnsamblado(pila_ensamblados,ruta_ensamblados+"/System.Drawing.dll"))
 				{
-					Ensamblado sd=new Ensamblado(ruta_ensamblados+"\\System.Drawing.dll");
+					Ensamblado sd=new Ensamblado(ruta_ensamblados+"/System.Drawing.dll");
 					lector.cargar(sd.Nombre);
 					mostrarnl("Cargando: System.Drawing.dll");
 					pila_ensamblados.Add(sd);
 				}
-				if (!existeEnsamblado(pila_ensamblados,windir+"\\Microsoft.NET\\Framework\\v2.0.50727\\MsCorlib.dll"))
+				if (!existeEnsamblado(pila_ensamblados,windir+"/Microsoft.NET/Framework/v2.0.50727/MsCorlib.dll"))
 				{
-					Ensamblado scorl=new Ensamblado(windir+"\\Microsoft.NET\\Framework\\v2.0.50727\\MsCorlib.dll");
+					Ensamblado scorl=new Ensamblado(windir+"/Microsoft.NET/Framework/v2.0.50727/MsCorlib.dll");
 					lector.cargar(scorl.Nombre);
 					mostrarnl("Cargando: MsCorlib.dll");
 					pila_ensamblados.Add(scorl);
 				}
-				if (!existeEnsamblado(pila_ensamblados,ruta_ensamblados+"\\System.dll"))
+				if (!existeEnsamblado(pila_ensamblados,ruta_ensamblados+"/System.dll"))
 				{
-					Ensamblado s=new Ensamblado(ruta_ensamblados+"\\System.dll");
+					Ensamblado s=new Ensamblado(ruta_ensamblados+"/System.dll");
 					lector.cargar(s.Nombre);
 					mostrarnl("Cargando: System.dll");
 					pila_ensamblados.Add(s);
 				}
-				if (!existeEnsamblado(pila_ensamblados,ruta_ensamblados+"\\System.Windows.Forms.dll"))
+				if (!existeEnsamblado(pila_ensamblados,ruta_ensamblados+"/System.Windows.Forms.dll"))
 				{
-					Ensamblado s=new Ensamblado(ruta_ensamblados+"\\System.Windows.Forms.dll");
+					Ensamblado s=new Ensamblado(ruta_ensamblados+"/System.Windows.Forms.dll");
 					lector.cargar(s.Nombre);
 					mostrarnl("Cargando: System.Windows.Forms.dll");
 					pila_ensamblados.Add(s);
 				}
-                if (!existeEnsamblado(pila_ensamblados, ruta_ensamblados + "\\System.Xml.dll"))
+                if (!existeEnsamblado(pila_ensamblados, ruta_ensamblados + "/System.Xml.dll"))
                 {
-                    Ensamblado s = new Ensamblado(ruta_ensamblados + "\\System.Xml.dll");
+                    Ensamblado s = new Ensamblado(ruta_ensamblados + "/System.Xml.dll");
                     lector.cargar(s.Nombre);
                     mostrarnl("Cargando: System.Xml.dll");
                     pila_ensamblados.Add(s);

@@ -159,7 +159,7 @@ namespace LEXICO
           PropertyInfo[] pifs = padre.tip.GetProperties();
           for(int i=0;i<pifs.Length;i++)   
           {
-             Atributo a;a.nombre=pifs[i].Name;
+             Atributo a = default(Atributo);a.nombre=pifs[i].Name;
              a.tipo=pifs[i].PropertyType.Namespace + "." + pifs[i].PropertyType.Name;
              hijo.propiedades.Add(a);
           }
@@ -169,13 +169,13 @@ namespace LEXICO
              
           for(int i=0;i<miis.Length;i++)   
           {
-             Mensaje m;m.nombre=miis[i].Name;
+             Mensaje m = default(Mensaje);m.nombre=miis[i].Name;
              m.tipo_retorno=miis[i].ReturnType.ToString();             
              ParameterInfo[] pifms = miis[i].GetParameters();
              m.parametros=new ArrayList();
              for (int j=0;j<pifms.Length;j++)
              {
-                Parametro p;
+                Parametro p = default(Parametro);
                 p.nombre_par=pifms[j].Name;
                 p.tipo_par = pifms[j].ParameterType.ToString();
                 m.parametros.Add(p);
@@ -192,7 +192,7 @@ namespace LEXICO
              c.parametros=new ArrayList();             
              for (int j=0;j<pifcs.Length;j++)
              {
-                Parametro p;                
+                Parametro p = default(Parametro);                
                 p.nombre_par=pifcs[j].Name;
                 p.tipo_par = pifcs[j].ParameterType.ToString();
                 c.parametros.Add(p);
@@ -204,7 +204,7 @@ namespace LEXICO
           FieldInfo[] fifs = padre.tip.GetFields();
           for(int i=0;i<fifs.Length;i++)   
           {
-             Atributo a;a.nombre=fifs[i].Name;
+             Atributo a = default(Atributo);a.nombre=fifs[i].Name;
              a.tipo=fifs[i].FieldType.ToString();
              hijo.propiedades.Add(a);
           }
@@ -219,7 +219,7 @@ namespace LEXICO
              eve.parametros=new ArrayList();             
              for (int j=0;j<pifes.Length;j++)
              {
-                Parametro pe;                
+                Parametro pe = default(Parametro);                
                 pe.nombre_par=pifes[j].Name;
                 pe.tipo_par = pifes[j].ParameterType.ToString();
                 eve.parametros.Add(pe);

@@ -40,6 +40,18 @@ namespace LEXICO
 			return "";
 		}
 		
+		// Agrega un significado a los significados de una palabra
+		public void AgregarSignificado(string palabra, string significado)
+		{
+			for (int i=0;i<palabras.Length;i++)
+			{
+				if (palabras[i].ToLower() == palabra.ToLower())
+				{
+					significados[i] = significados[i] + "," + significado;
+				}
+			}
+		}
+		
 		// Retornar true si la palabra esta dentro de las palabras que forman un significado
 		private bool Contiene(string[] coleccion,string palabra)
 		{

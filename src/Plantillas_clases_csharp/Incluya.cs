@@ -195,7 +195,7 @@ namespace LEXICO
 			r = ntopciones_incluya(raiz);
 			cod_error = r;
 			
-			if (x.tipo == token.tipos_de_token.EOF && r == - 1)
+			if (x.tipo == tipotoken.ninguno && r == - 1)
 			{ // Todo ha salido bien y se termino el archivo.
 				return true;
 			}

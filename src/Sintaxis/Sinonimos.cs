@@ -326,7 +326,7 @@ namespace LEXICO
 			r = ntopcion_sinonimos(raiz);
 			cod_error = r;
 
-			if ( x.tipo == tipoToken.FDT && r == -1 )
+			if ( x.tipo == tipotoken.ninguno && r == -1 )
 				return true;
 			else
 				return false;
