@@ -1641,21 +1641,38 @@ namespace LEXICO
 				{
 					Nodo expresion=(Nodo)nodo.hijos[2];
 					configurarLlamado();
-					recorrer_llamado(nodo);
+					recorrer_llamado(expresion);
 					finalizarLlamado();
 					string expr=desapilarBuffer();
-					BloqueCasos bc=new BloqueCasos();
-					bc.expresion=expr;
-					ContenedorInstrucciones cont=new ContenedorInstrucciones();
-					cont.contenedor=bc;
-					cont.tipo=TipoContenedor.casos;
-					apilarContenedorInstrucciones(cont);
-					Nodo bloques=(Nodo)nodo.hijos[4];
+					//Cada caso es una condición cuyo no lleva el caso siguiente, y otros el último
+					int cuantos=0;
+					for (Nodo bloques=(Nodo)nodo.hijos[4];bloques.hijos.Count>0;bloques=(Nodo)bloques.hijos[1])
+					{
+						Nodo caso=(Nodo)bloques.hijos[0];
+						apilarBuffer("");
+						apilarContexto(TipoContexto.es);
+						recorrer_expresion((Nodo)caso.hijos[1]);
+						desapilarContexto();
+						CodeConditionStatement ccs=new CodeConditionStatement();
+						ccs.Condition=new CodeSnippetExpression("("+expr+")==("+desapilarBuffer()+")");
+						agregar_instruccion(ccs);
+						ContenedorInstrucciones cont=new ContenedorInstrucciones();
+						cont.contenedor=ccs;
+						cont.tipo=TipoContenedor.es_si;
+						apilarContenedorInstrucciones(cont);
+						recorrer_todo((Nodo)caso.hijos[3]);
+						desapilarContadorObjetos();
+						apilarContadorObjetos();
+						cont.tipo=TipoContenedor.es_no;
+						pila_instrucciones[pila_instrucciones.Count-1]=cont;
+						cuantos++;
+					}
 					Nodo bloque_otros=(Nodo)nodo.hijos[5];
-					recorrer_todo(bloques);
-					cont=(ContenedorInstrucciones)pila_instrucciones[pila_instrucciones.Count-1];
-					cont.tipo=TipoContenedor.casos_otros;
 					recorrer_todo(bloque_otros);
+					for (;cuantos>0;cuantos--)
+					{
+						desapilarContenedorInstrucciones();
+					}
 					return;
 				}
 				else if (nodo.valor.Equals("<variando>"))
@@ -1696,7 +1713,7 @@ namespace LEXICO
 						salto_selec++;
 						if (paso.Length>0)
                         {
-                            paso = paso.Remove(0, 4);
+                            paso = paso.Remove(0, ((Nodo)((Nodo)nodo.hijos[6]).hijos[0]).valor.Length);
                         }
 					}
 					else
@@ -1734,7 +1751,7 @@ namespace LEXICO
 					contador_while++;
 					string nombr_var="var_cic_while_while"+contador_while.ToString();
 					CodeVariableDeclarationStatement cvar=new CodeVariableDeclarationStatement(typeof(int),nombr_var);
-					cvar.InitExpression=new CodeSnippetExpression(nombr_var+" = 0");
+					cvar.InitExpression=new CodeSnippetExpression("0");
 					CodeIterationStatement cic=new CodeIterationStatement();
 					cic.InitStatement=cvar;
 					cic.TestExpression=new CodeSnippetExpression(expresion);
@@ -2339,7 +2356,11 @@ namespace LEXICO
 						case "muestre":
 							break;
 						case "#":
-							agregar_a_buffer("+");
+							agregar_a_buffer("+\"\"+");
+							break;
+						case "+":
+						case "-":
+							agregar_a_buffer(" "+nodo.valor);
 							break;
 						case "&":
 							agregar_a_buffer("&&");
@@ -3959,7 +3980,7 @@ namespace LEXICO
 				}
 				param.GenerateInMemory=true;
 				CompilerResults crs=provider.CompileAssemblyFromDom(param,unidad);
-				if (crs.Errors.Count>0) 
+				if (crs.Errors.HasErrors) 
 				{
 					mostrarnl("ERRORES .NET:");
 					for (int i=crs.Errors.Count-1;i>=0;i--)

@@ -53,12 +53,12 @@ namespace LEXICO.Tests
             return Path.Combine(carpeta, archivo);
         }
 
-        /// <summary>Compiles prog.lx as a library and calls clase.metodo on a new object; ints and strings
+        /// <summary>Compiles prog.lx as a library (once) and calls clase.metodo on a new object; ints and strings
         /// become the library's Cantidad and Caracter. Returns the result's text.</summary>
         public string Llamar(string clase, string metodo, params object[] argumentos)
         {
-            string salida = Compilar("prog.lx", "/objetivo:biblioteca", "/tipo:escritorio");
-            Assert.Contains("(LEXICO) Compilación exitosa", salida);
+            if (!File.Exists(Ruta("prog.dll")))
+                Assert.Contains("(LEXICO) Compilación exitosa", Compilar("prog.lx", "/objetivo:biblioteca", "/tipo:escritorio"));
             Assembly ensamblado = Assembly.LoadFile(Ruta("prog.dll"));
             Type tipo = null;
             foreach (Type t in ensamblado.GetTypes())

@@ -65,7 +65,12 @@ namespace LEXICO_compiler
             "metnal",
             "ensaye",
             "avise",
-            "sinónimos"
+            "sinónimos",
+            "casos",
+            "de",
+            "caso",
+            "salte",
+            "otros"
         };
 
         
