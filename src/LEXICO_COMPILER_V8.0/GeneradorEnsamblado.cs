@@ -355,7 +355,10 @@ namespace LEXICO
 					else
 					{
 						lector.cargar(e.Nombre);
-						agregar_clases_basicas=false;
+						if (Assembly.LoadFile(e.Nombre).GetType("JALBETRO.Cantidad")!=null)
+						{
+							agregar_clases_basicas=false;
+						}
 					}
 				}
 				pila_using.Add("System");
@@ -419,8 +422,11 @@ namespace LEXICO
 				cont.tipo=TipoContenedor.todo;
 				
 				apilarContenedorInstrucciones(cont);
-				agregarEspacioNombres("JALBETRO",true);
-                desapilarContenedorInstrucciones();
+				if (agregar_clases_basicas)
+				{
+					agregarEspacioNombres("JALBETRO",true);
+                    desapilarContenedorInstrucciones();
+				}
 				recorrer_todo(raiz_arbol);
 				generarEjecutable();
 				if (escribir_en_archivo)
@@ -902,7 +908,7 @@ namespace LEXICO
 						mensaje_actual.tipo_retorno=recorrer(var1,"").Replace("\""," ").Trim();
 						if (mensaje_actual.tipo_retorno.ToLower().Equals("cantidad") || mensaje_actual.tipo_retorno.ToLower().Equals("cantidades") || mensaje_actual.tipo_retorno.ToLower().Equals("caracter")|| mensaje_actual.tipo_retorno.ToLower().Equals("caracteres"))
 						{
-                            mensaje_actual.tipo_retorno = "JALBETRO." + mensaje_actual.tipo_retorno;
+                            es_clase_basica(ref mensaje_actual.tipo_retorno);
 						}
 					}
 					//Recorrer si es exclusivo
@@ -1295,7 +1301,7 @@ namespace LEXICO
 						string tipo_par=a.tipo_par;
 						if (tipo_par.ToLower().Equals("cantidad") || tipo_par.ToLower().Equals("caracter") || tipo_par.ToLower().Equals("caracteres") || tipo_par.ToLower().Equals("cantidades"))
 						{
-							tipo_par="JALBETRO."+tipo_par;
+							es_clase_basica(ref tipo_par);
 						}
 						Tipo clase=existeClase(tipo_par);
 						if (clase!=null)
@@ -1340,7 +1346,7 @@ namespace LEXICO
 						string tipo_retorno=recorrer(tipo_portable,"").Replace("\""," ").Trim();
 						if (tipo_retorno.ToLower().Equals("cantidad") || tipo_retorno.ToLower().Equals("cantidades") || tipo_retorno.ToLower().Equals("caracter") || tipo_retorno.ToLower().Equals("caracteres"))
 						{
-							tipo_retorno="JALBETRO."+tipo_retorno;
+							es_clase_basica(ref tipo_retorno);
 						}
 						Tipo retorno=existeClase(tipo_retorno);
 						if (retorno!=null)
@@ -1407,6 +1413,19 @@ namespace LEXICO
 						Nombre_de_objeto a=(Nombre_de_objeto)variables_param[i];
 						tabla_objetos.Add(a);
 						nuevoObjeto();
+						//Un parámetro de salida empieza con el valor de un objeto nuevo
+						if (((Parametro)mensaje_actual.parametros[i]).flujo==FieldDirection.Out && !a.es_arreglo)
+						{
+							switch (a.tipo.nombre.ToLower())
+							{
+								case "cantidad":
+									agregarInstruccion(a.nombre+" = new "+a.tipo.NS+"."+a.tipo.nombre+"(0)");
+									break;
+								case "caracter":
+									agregarInstruccion(a.nombre+" = new "+a.tipo.NS+"."+a.tipo.nombre+"(\"\")");
+									break;
+							}
+						}
 					}
 					nodo=(Nodo)nodo.hijos[4];
 					recorrer_hijos(nodo);
@@ -3035,6 +3054,15 @@ namespace LEXICO
 							else
 							{
 								string nom_lector=lector.existeNombre(no.nombre);
+								//Espacios de nombres del programa
+								for (int k=0;k<tabla_clases.Count && nom_lector.Length==0;k++)
+								{
+									Tipo t=(Tipo)tabla_clases[k];
+									if ((t.NS+".").ToLower().StartsWith(no.nombre.ToLower()+"."))
+									{
+										nom_lector=t.NS.Substring(0,no.nombre.Length);
+									}
+								}
 								if (nom_lector.Length>0)
 								{
 									en_espacio=true;
@@ -3130,6 +3158,7 @@ namespace LEXICO
 						en_espacio=false;
 						no2.tipo=clase_n;
 						agregar_a_buffer(clase_n.nombre);
+						apilar_longitud_llamado(espacio_actual.Length);
 					}
 				}
 				else
@@ -3487,6 +3516,9 @@ namespace LEXICO
 					CodeCompileUnit cod=(CodeCompileUnit)cont.contenedor;
 					cod.Namespaces.Add(EspacioNombres);
 					cont.contenedor=cod;
+					break;
+				case TipoContenedor.espacioNombres:
+					((CodeCompileUnit)((ContenedorInstrucciones)pila_instrucciones[0]).contenedor).Namespaces.Add(EspacioNombres);
 					break;
 			}
 			pila_instrucciones[pila_instrucciones.Count-1]=cont;

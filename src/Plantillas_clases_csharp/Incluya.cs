@@ -190,6 +190,15 @@ namespace LEXICO
 			int r = - 1;
 			// Obtiene el primer token
 			leer();
+			// Pasa por alto el bloque de sinónimos que va antes de los incluya
+			if (x.valor_parser == "sinónimos")
+			{
+				do
+				{
+					leer();
+				}
+				while (x.valor_parser == "objeto_cte_caracteres" || x.valor_parser == "," || x.valor_parser == "{" || x.valor_parser == "}" || x.valor_parser == ":");
+			}
 			raiz = new Nodo();
 			raiz.valor = "<todo>";
 			r = ntopciones_incluya(raiz);

@@ -11,6 +11,9 @@ namespace LEXICO.Tests
     /// </summary>
     public class Compilacion
     {
+        // Keeps a client connected to the X server: Xvfb resets when its last client leaves, and refuses the
+        // compilers (RichTextBox) that connect meanwhile.
+        static readonly System.Windows.Forms.Control pantalla = new System.Windows.Forms.Control();
         public static readonly string windir = Path.Combine(Raiz(), "stubs/windir");
         public static readonly string ruta_net = Path.Combine(windir, "Microsoft.NET/Framework/v2.0.50727");
         public readonly string carpeta = Path.Combine(Path.GetTempPath(), "lexico_" + Guid.NewGuid().ToString("N"));
@@ -60,6 +63,12 @@ namespace LEXICO.Tests
             if (!File.Exists(Ruta("prog.dll")))
                 Assert.Contains("(LEXICO) Compilación exitosa", Compilar("prog.lx", "/objetivo:biblioteca", "/tipo:escritorio"));
             Assembly ensamblado = Assembly.LoadFile(Ruta("prog.dll"));
+            // the libraries it includes are beside it
+            AppDomain.CurrentDomain.AssemblyResolve += delegate(object o, ResolveEventArgs e)
+            {
+                string dll = Ruta(new AssemblyName(e.Name).Name + ".dll");
+                return e.RequestingAssembly == ensamblado && File.Exists(dll) ? Assembly.LoadFile(dll) : null;
+            };
             Type tipo = null;
             foreach (Type t in ensamblado.GetTypes())
                 if (t.Name == clase)

@@ -117,6 +117,12 @@ namespace LEXICO
 						return res;
 					res = ntresto_prog_todo(nodo.nuevoHijo("<resto_prog_todo>",false, x.linea, nombre_archivo));
 					return res;
+				case "espaciodenombres":
+					res = ntespacio_nombre(nodo.nuevoHijo("<espacio_nombre>",false, x.linea, nombre_archivo));
+					if(res != -1)
+						return res;
+					res = ntresto_es_todo(nodo.nuevoHijo("<resto_es_todo>",false, x.linea, nombre_archivo));
+					return res;
 				case "$":
 					return res;
 				// 3
@@ -226,6 +232,12 @@ namespace LEXICO
 					if(res != -1)
 						return res;
 					res = ntresto_e_s_prog(nodo.nuevoHijo("<resto_e_s_prog>",false, x.linea, nombre_archivo));
+					return res;
+				case "espaciodenombres":
+					res = ntespacio_nombre(nodo.nuevoHijo("<espacio_nombre>",false, x.linea, nombre_archivo));
+					if(res != -1)
+						return res;
+					res = ntresto_e_s_es(nodo.nuevoHijo("<resto_e_s_es>",false, x.linea, nombre_archivo));
 					return res;
 				case "}":
 					return res;
@@ -4646,7 +4658,7 @@ namespace LEXICO
 			// 2
 			this.mensajes_error.Add ("Se esperaba alguno de los siguientes identificadores: espaciodenombres, $");
 			// 3
-			this.mensajes_error.Add ("Se esperaba alguno de los siguientes identificadores: clase, tarea, $");
+			this.mensajes_error.Add ("Se esperaba alguno de los siguientes identificadores: clase, tarea, espaciodenombres, $");
 			// 4
 			this.mensajes_error.Add ("Se esperaba alguno de los siguientes identificadores: espaciodenombres");
 			// 5
@@ -4654,7 +4666,7 @@ namespace LEXICO
 			// 6
 			this.mensajes_error.Add ("Se esperaba alguno de los siguientes identificadores: espaciodenombres, }");
 			// 7
-			this.mensajes_error.Add ("Se esperaba alguno de los siguientes identificadores: clase, tarea, }");
+			this.mensajes_error.Add ("Se esperaba alguno de los siguientes identificadores: clase, tarea, espaciodenombres, }");
 			// 8
 			this.mensajes_error.Add ("Se esperaba alguno de los siguientes identificadores: sinónimos, incluya, espaciodenombres, clase, tarea");
 			// 9
