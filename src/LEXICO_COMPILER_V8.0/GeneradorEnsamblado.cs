@@ -36,6 +36,7 @@ namespace LEXICO
         private ArrayList   pila_longitud_llamado;
         private ArrayList   pila_sinonimos;
         private ArrayList   pila_espacionombres;
+        private ArrayList   ciclos_clase;
 
 		private ArrayList	tabla_objetos;
 
@@ -122,6 +123,7 @@ namespace LEXICO
 			pila_longitud_llamado=new ArrayList();
             pila_sinonimos=new ArrayList();
             pila_espacionombres=new ArrayList();
+            ciclos_clase=new ArrayList();
 
         }
 
@@ -1310,7 +1312,7 @@ namespace LEXICO
 							string dim="";
 							if (pos_corchete>=0)
 							{
-								dim=a.nombre_par.Substring(pos_corchete,a.nombre_par.Length-pos_corchete);
+								dim="["+new string(',',a.dimensiones-1)+"]";
 								a.nombre_par=a.nombre_par.Remove(pos_corchete,a.nombre_par.Length-pos_corchete);
 							}
 							CodeParameterDeclarationExpression par=new CodeParameterDeclarationExpression(new CodeTypeReference(clase.NS+"."+clase.nombre+dim),a.nombre_par);
@@ -1518,6 +1520,7 @@ namespace LEXICO
 					agregarClase(nombre_clase,herencia,tipo_clase);
 					nodo=(Nodo)nodo.hijos[4];
 					recorrer_hijos(nodo);
+					agregar_ciclos_clase((CodeTypeDeclaration)((ContenedorInstrucciones)pila_instrucciones[pila_instrucciones.Count-1]).contenedor);
 					desapilarContenedorInstrucciones();
 					return;
 				}
@@ -2121,6 +2124,7 @@ namespace LEXICO
 			{
 				Parametro par=(Parametro)mensaje_actual.parametros[mensaje_actual.parametros.Count-1];
 				par.dimensiones=par.dimensiones+1;
+				mensaje_actual.parametros[mensaje_actual.parametros.Count-1]=par;
 			}
 			if (nodo.valor.Equals("<flujo>"))
 			{
@@ -2486,8 +2490,25 @@ namespace LEXICO
 				if (lado_izq.EndsWith(".Length") && es_tamaño)
 				{
 					es_tamaño=false;
-					lado_izq=ultimo_arreglo_tamaño.nombre+" = new "+ultimo_arreglo_tamaño.tipo.NS+"."+ultimo_arreglo_tamaño.tipo.nombre+"[(int)"+lado_derecho_copie+"]";
+					string instancia=ultimo_arreglo_tamaño.tipo.NS+"."+ultimo_arreglo_tamaño.tipo.nombre;
+					lado_izq=ultimo_arreglo_tamaño.nombre+" = new "+instancia+"[(int)"+lado_derecho_copie+"]";
 					agregarInstruccion(lado_izq);
+					//Crea sus elementos como lo hace la definición
+					CodeIterationStatement cic=new CodeIterationStatement();
+					cic.InitStatement=new CodeAssignStatement(new CodeSnippetExpression("int var_cic_next_lex0"),new CodeSnippetExpression("0"));
+					cic.TestExpression=new CodeSnippetExpression("var_cic_next_lex0 < "+ultimo_arreglo_tamaño.nombre+".Length");
+					cic.IncrementStatement=new CodeAssignStatement(new CodeSnippetExpression("var_cic_next_lex0"),new CodeSnippetExpression("var_cic_next_lex0 + 1"));
+					string nuevo="()";
+					if (instancia.ToLower()=="jalbetro.cantidad")
+					{
+						nuevo="(0)";
+					}
+					else if (instancia.ToLower()=="jalbetro.caracter")
+					{
+						nuevo="(\"\")";
+					}
+					cic.Statements.Add(new CodeSnippetExpression(ultimo_arreglo_tamaño.nombre+"[var_cic_next_lex0] = new "+instancia+nuevo));
+					agregarCiclo(cic);
 					return;
 				}
 				bool en_tabla=false;
@@ -3852,7 +3873,39 @@ namespace LEXICO
 					CodeIterationStatement metodo11=(CodeIterationStatement)cont.contenedor;
 					metodo11.Statements.Add(ciclo);
 					break;
+				case TipoContenedor.clase:
+					ciclos_clase.Add(ciclo);
+					break;
 			}
+		}
+
+		//Los ciclos que crean los elementos de los arreglos de la clase van al inicio de sus constructores
+		private void agregar_ciclos_clase(CodeTypeDeclaration clase)
+		{
+			if (ciclos_clase.Count==0)
+			{
+				return;
+			}
+			bool hay_constructor=false;
+			for (int i=0;i<clase.Members.Count;i++)
+			{
+				hay_constructor=hay_constructor || clase.Members[i] is CodeConstructor;
+			}
+			if (!hay_constructor)
+			{
+				CodeConstructor cc=new CodeConstructor();
+				cc.Attributes=MemberAttributes.Public;
+				clase.Members.Add(cc);
+			}
+			for (int i=0;i<clase.Members.Count;i++)
+			{
+				CodeConstructor cc=clase.Members[i] as CodeConstructor;
+				for (int k=ciclos_clase.Count-1;k>=0 && cc!=null;k--)
+				{
+					cc.Statements.Insert(0,(CodeStatement)ciclos_clase[k]);
+				}
+			}
+			ciclos_clase.Clear();
 		}
 
 		//Generar ensamblado
