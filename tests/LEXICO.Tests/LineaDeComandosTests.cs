@@ -60,6 +60,8 @@ clase Segunda derivada_de Form
             Assert.False(File.Exists(c.Ruta("prog.exe")));
             Assert.Contains("public class Calculadora", File.ReadAllText(c.Ruta("prog.cs")));
             Assert.Equal(salida.Trim(), File.ReadAllText(c.Ruta("Registro.txt")).Trim());
+            c.Compilar("prog.lx", "/tipo:escritorio", "/salida_mensajes:" + c.Ruta("Absoluto.txt"));
+            Assert.Contains("(LEXICO) Compilación exitosa", File.ReadAllText(c.Ruta("Absoluto.txt")));
         }
 
         [Fact]
