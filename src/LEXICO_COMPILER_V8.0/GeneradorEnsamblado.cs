@@ -251,8 +251,8 @@ namespace LEXICO
 						Ensamblado e=new Ensamblado(final);
 						e.es_plataforma=plataforma;
 						pila_ensamblados.Add(e);
-						valido=true;
 					}
+					valido=true;
 				}
 				if (!valido)
 				{
@@ -287,9 +287,10 @@ namespace LEXICO
 				for (int k=ultimo;k<pila_incluya.Count;k++)
 				{
 					string archivo=(string)pila_incluya[k];
+					int leidos=pila_archivos_lx.Count;
 					string rar=analizar_archivo_incluya(archivo);
 					System.IO.FileInfo i=new System.IO.FileInfo(rar);
-					if (i.Extension.ToLower()==".lx")
+					if (i.Extension.ToLower()==".lx" && pila_archivos_lx.Count>leidos)
 					{
 						temporal.Add(i.FullName);
 					}
@@ -2024,7 +2025,7 @@ namespace LEXICO
 							if (evobj!=null && en_tabla==true)
 							{
 								agregarInstruccion("EventHandler ln_ev_lx3_e_a_"+contador_handler.ToString()+" = "+nombre_evento);
-								string final="ln_ev_lx3_e_a_"+contador_handler.ToString()+"(this, "+evobj.nombre+")";
+								string final="if (ln_ev_lx3_e_a_"+contador_handler.ToString()+"!=null) ln_ev_lx3_e_a_"+contador_handler.ToString()+"(this, "+evobj.nombre+")";
 								agregarInstruccion(final);
 								contador_handler++;
 								es_publicar=false;

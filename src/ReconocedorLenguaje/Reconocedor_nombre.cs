@@ -54,7 +54,7 @@ namespace Reconocedor
 			leer();
 			int r = ntnombre();
 			
-			if ( x == '$' && r == -1 ) 
+			if ( x == '$' && r == -1 && pos == caracteres.Length - 1 ) 
 				return -1;
 			else
 				return 1;

@@ -32,6 +32,18 @@ espaciodenombres Externo
 		}
 	}
 }
+clase Boton
+{
+publicos:
+	el objeto Cambio es un evento
+	mensajes:
+		avisar es_funcion cantidad
+		{
+			el objeto e es un EventArgs
+			Boton.publicar(Cambio, e)
+			retornar 1
+		}
+}
 clase Prueba
 {
 publicos:
@@ -94,6 +106,12 @@ publicos:
         }
 
         [Fact]
+        public void Publicar_un_evento_sin_manejadores()
+        {
+            Assert.Equal("1", prueba.Llamar("Boton", "avisar"));
+        }
+
+        [Fact]
         public void Incluir_una_biblioteca_de_LEXICO()
         {
             Compilacion c = new Compilacion("lib.lx", @"clase Mate
@@ -105,7 +123,11 @@ publicos:
 			retornar n * 2
 		}
 }
-", "prog.lx", @"incluya ""lib.dll""
+", "otro.lx", @"incluya ""lib.dll"", ""prog.lx""
+clase Otro
+{
+}
+", "prog.lx", @"incluya ""lib.dll"", ""otro.lx""
 clase Uso
 {
 publicos:

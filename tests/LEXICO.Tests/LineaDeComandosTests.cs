@@ -85,11 +85,14 @@ clase Segunda derivada_de Form
         [Fact]
         public void La_ayuda_y_los_errores_de_entrada_dan_su_mensaje()
         {
-            Compilacion c = new Compilacion("prog.txt", tarea, "malo.lx", "tarea\n{\n\tmuestre \"a\"\n\tcopie en\n}\n");
+            Compilacion c = new Compilacion("prog.txt", tarea, "malo.lx", "tarea\n{\n\tmuestre \"a\"\n\tcopie en\n}\n",
+                "signo.lx", calculadora + "!\n" + tarea, "dolar.lx", "tarea\n{\n\tel objeto a$b es una cantidad\n}\n");
             Assert.Contains("/salida_mensajes:<archivo>", c.Compilar("/?"));
             Assert.Contains("(LEXICO) ERROR: No se especificó un archivo.", c.Compilar("falta.lx", "/tipo:escritorio"));
             Assert.Contains("(LEXICO) ERROR: Archivo desconocido.", c.Compilar("prog.txt", "/tipo:escritorio"));
             Assert.Contains("en la línea 4", c.Compilar("malo.lx", "/tipo:escritorio"));
+            Assert.Contains("No se esperaba \"!\" en la línea 16", c.Compilar("signo.lx", "/tipo:escritorio"));
+            Assert.Contains("No se esperaba \"a$b\"", c.Compilar("dolar.lx", "/tipo:escritorio"));
         }
     }
 }

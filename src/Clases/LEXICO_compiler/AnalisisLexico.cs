@@ -415,6 +415,7 @@ namespace LEXICO_compiler
         private token obtenerTipoToken(token tok)
         {
             token temp = tok;
+            temp.valor_parser = tok.valor_real; // lo que no se reconozca no se lee como fin de la entrada ($)
             //este es el metodo que decide que tipo de token es cada uno.
             //es el metodo mas largo pues realmente evalua uno por uno con las expresiones 
             //regulares.

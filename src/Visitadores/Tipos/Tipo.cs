@@ -214,6 +214,7 @@ namespace LEXICO
 					{
 						Atributo atributo = new Atributo();
 						atributo.nombre = propiedades[i].Name;
+						atributo.es_exclusivo = propiedades[i].GetAccessors()[0].IsStatic;
 						atributo.tipo = propiedades[i].PropertyType.Namespace + "." + propiedades[i].PropertyType.Name;
 						
 						return atributo;

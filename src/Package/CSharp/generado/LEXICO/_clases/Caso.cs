@@ -18,7 +18,7 @@ namespace LEXICO
         }
         public override string ToString()
         {
-            string casos = "case: "+exp_caso+"{\n";
+            string casos = "case "+exp_caso+": {\n";
             for (int i = 0; i < instrucciones.Count; i++)
             {
                 string instruccion=(string)instrucciones[i];
