@@ -288,8 +288,8 @@ namespace LEXICO
 				{
 					string archivo=(string)pila_incluya[k];
 					int leidos=pila_archivos_lx.Count;
-					string rar=analizar_archivo_incluya(archivo);
-					System.IO.FileInfo i=new System.IO.FileInfo(rar);
+					string ruta=analizar_archivo_incluya(archivo);
+					System.IO.FileInfo i=new System.IO.FileInfo(ruta);
 					if (i.Extension.ToLower()==".lx" && pila_archivos_lx.Count>leidos)
 					{
 						temporal.Add(i.FullName);
@@ -307,11 +307,11 @@ namespace LEXICO
 		{
 			raiz_arbol=new Nodo();
 			raiz_arbol.valor="";
-			for (int archivi=0;archivi<pila_archivos_lx.Count;archivi++)
+			for (int i=0;i<pila_archivos_lx.Count;i++)
 			{
-				string archivo_=(string)pila_archivos_lx[archivi];
-				mostrarnl(archivo_);
-				Tarea tar=new Tarea(archivo_,diccionario);
+				string archivo=(string)pila_archivos_lx[i];
+				mostrarnl(archivo);
+				Tarea tar=new Tarea(archivo,diccionario);
 				if (!tar.iniciar())
 				{
 					System.Environment.Exit(0);
@@ -320,7 +320,7 @@ namespace LEXICO
 			}
 		}
 
-		public void inciar()
+		public void iniciar()
 		{
 			try
 			{
@@ -419,7 +419,7 @@ namespace LEXICO
 				primera_pasada(raiz_arbol);
 				NS_actual="";
 
-				ContenedorInstrucciones cont;cont=new ContenedorInstrucciones();
+				ContenedorInstrucciones cont=new ContenedorInstrucciones();
 				CodeCompileUnit	unidad_codigo=new CodeCompileUnit();
 				cont.contenedor=unidad_codigo;
 				cont.tipo=TipoContenedor.todo;
@@ -445,8 +445,7 @@ namespace LEXICO
        
         private string ultimo_espacionombres()
         {
-            string esp = (string)pila_espacionombres[pila_espacionombres.Count - 1];
-            return esp;
+            return (string)pila_espacionombres[pila_espacionombres.Count - 1];
         }
 
         private void apilar_espacionombres(string espacio)
@@ -464,8 +463,6 @@ namespace LEXICO
 		//Funciones de apilación y desapilación
 		private Nombre_de_objeto existeObjeto(Nombre_de_objeto objeto, out bool en_tabla)
 		{
-			Nombre_de_objeto final=null;
-
 			//Buscando en la tabla de objetos actuales
 			for (int i=0;i<tabla_objetos.Count;i++)
 			{
@@ -503,7 +500,7 @@ namespace LEXICO
 				}
 			}
 			en_tabla=false;
-			return final;
+			return null;
 		}
 		private void apilarContenedorInstrucciones(ContenedorInstrucciones cont)
 		{
@@ -547,7 +544,7 @@ namespace LEXICO
 			pila_cuantos_objetos.RemoveAt(pila_cuantos_objetos.Count-1);
 		}
 
-		private void despilar_objeto()
+		private void desapilar_objeto()
 		{
 			pila_objetos.RemoveAt(pila_objetos.Count-1);
 		}
@@ -607,8 +604,7 @@ namespace LEXICO
 
 		private Variando desapilarVariando()
 		{
-			Variando ultimo;
-			ultimo=(Variando)pila_variando[pila_variando.Count-1];
+			Variando ultimo=(Variando)pila_variando[pila_variando.Count-1];
 			pila_variando.RemoveAt(pila_variando.Count-1);
 			return ultimo;
 		}
@@ -795,7 +791,7 @@ namespace LEXICO
 				nodo_reconocido_actual.eventos.Add(evento);
 				agregar_evento(nodo_reconocido_actual,evento);
 			}
-			limpiarObjetoses_un();
+			limpiarObjetos_es_un();
 			pila_buffer.Clear();
 		}
 
@@ -879,7 +875,7 @@ namespace LEXICO
 				prot=prot+"event EventHandler "+obj.nombre;
 				agregarInstruccion(prot);
 			}
-			limpiarObjetoses_un();
+			limpiarObjetos_es_un();
 			pila_buffer.Clear();
 		}
 
@@ -890,12 +886,11 @@ namespace LEXICO
 				if (nodo.valor.Equals("<mensaje>"))
 				{
 					mensaje_actual=new Mensaje();
-					Nodo id;id=(Nodo)nodo.hijos[0];
-					Nodo nom;nom=(Nodo)id.hijos[0];
+					Nodo id=(Nodo)nodo.hijos[0];
+					Nodo nom=(Nodo)id.hijos[0];
 					mensaje_actual.nombre=nom.valor;
 					//Recorrer los parámetros
-					Nodo pars;
-					pars=(Nodo)nodo.hijos[1];
+					Nodo pars=(Nodo)nodo.hijos[1];
 					mensaje_actual.parametros=new ArrayList();
 					if (pars.hijos.Count>0)
 					{
@@ -903,20 +898,20 @@ namespace LEXICO
 					}
 					mensaje_actual.visibilidad=visibilidad_seccion;
 					//Recorrer la portabilidad
-					Nodo var0;var0=(Nodo)nodo.hijos[2];
+					Nodo por=(Nodo)nodo.hijos[2];
 					mensaje_actual.tipo_retorno="";
-					if (var0.hijos.Count>0)
+					if (por.hijos.Count>0)
 					{
-						Nodo var1;var1=(Nodo)var0.hijos[1];
-						mensaje_actual.tipo_retorno=recorrer(var1,"").Replace("\""," ").Trim();
+						Nodo tipo_portable=(Nodo)por.hijos[1];
+						mensaje_actual.tipo_retorno=recorrer(tipo_portable,"").Replace("\""," ").Trim();
 						if (mensaje_actual.tipo_retorno.ToLower().Equals("cantidad") || mensaje_actual.tipo_retorno.ToLower().Equals("cantidades") || mensaje_actual.tipo_retorno.ToLower().Equals("caracter")|| mensaje_actual.tipo_retorno.ToLower().Equals("caracteres"))
 						{
                             es_clase_basica(ref mensaje_actual.tipo_retorno);
 						}
 					}
 					//Recorrer si es exclusivo
-					Nodo var2;var2=(Nodo)nodo.hijos[3];
-					if (var2.hijos.Count>0)
+					Nodo exl=(Nodo)nodo.hijos[3];
+					if (exl.hijos.Count>0)
 					{
 						mensaje_actual.es_exclusivo=true;
 					}
@@ -963,7 +958,7 @@ namespace LEXICO
 				}
 				else if (nodo.valor.Equals("<espacio_nombre>"))
 				{
-                    Nodo nom1; nom1 = (Nodo)nodo.hijos[1];
+                    Nodo nom1 = (Nodo)nodo.hijos[1];
                     NS_actual = recorrer(nom1, "");
                     apilar_espacionombres(NS_actual);
                     pila_using.Add(NS_actual);
@@ -979,9 +974,9 @@ namespace LEXICO
 				else if (nodo.valor.Equals("<clase>"))
 				{
 					contexto_seccion_actual=ContextoMiembro.miembros;
-					Nodo var0;var0=(Nodo)nodo.hijos[1];
-					var0=(Nodo)var0.hijos[0];
-					string nombre_clase=var0.valor;
+					Nodo nom=(Nodo)nodo.hijos[1];
+					nom=(Nodo)nom.hijos[0];
+					string nombre_clase=nom.valor;
 					clase_actual=new Clase();
 					clase_actual.nombre=nombre_clase;
 					clase_actual.NS=ultimo_espacionombres();
@@ -990,13 +985,12 @@ namespace LEXICO
 						errorSalida("No puede declarar una clase con el mismo nombre del espacio de nombres que la contiene, "+ubicacion(nodo),null);
 						return;
 					}
-					TipoClase tipo_clase=TipoClase.interfaz;
-					tipo_clase=TipoClase.normal;
-					Nodo var1;var1=(Nodo)nodo.hijos[2];
-					if (var1.hijos.Count>0)
+					TipoClase tipo_clase=TipoClase.normal;
+					Nodo opcion_tipo=(Nodo)nodo.hijos[2];
+					if (opcion_tipo.hijos.Count>0)
 					{
-						Nodo var2;var2=(Nodo)var1.hijos[0];
-						switch (var2.valor)
+						Nodo tipo=(Nodo)opcion_tipo.hijos[0];
+						switch (tipo.valor)
 						{
 							case "es_interfaz":
 								tipo_clase=TipoClase.interfaz;
@@ -1008,11 +1002,11 @@ namespace LEXICO
 					}
 					clase_actual.atributo=tipo_clase;
 					clase_actual.herencia="";
-					Nodo var3;var3=(Nodo)nodo.hijos[3];
-					if (var3.hijos.Count>0)
+					Nodo opcion_herencia=(Nodo)nodo.hijos[3];
+					if (opcion_herencia.hijos.Count>0)
 					{
-						Nodo var4;var4=(Nodo)var3.hijos[1];
-						clase_actual.herencia=recorrer(var4,"").Replace("\""," ").Trim();
+						Nodo nom_padre=(Nodo)opcion_herencia.hijos[1];
+						clase_actual.herencia=recorrer(nom_padre,"").Replace("\""," ").Trim();
 					}
 					nodo_reconocido_actual=new Tipo();
 					nodo_reconocido_actual.nombre=nombre_clase;
@@ -1066,12 +1060,12 @@ namespace LEXICO
 							agregar_atributo(nodo_reconocido_actual,att);
 						}
 					}
-					limpiarObjetoses_un();
+					limpiarObjetos_es_un();
 					pila_buffer.Clear();
 				}
 				else if (nodo.valor.Equals("<proteccion>"))
 				{
-					Nodo p;p=(Nodo)nodo.hijos[0];
+					Nodo p=(Nodo)nodo.hijos[0];
 					if (p.valor.Equals("privados"))
 					{
 						visibilidad_seccion=Visibilidad.privado;
@@ -1146,7 +1140,7 @@ namespace LEXICO
 			}
 		}
 
-		private string remplezar_car_escape(string texto)
+		private string reemplazar_car_escape(string texto)
 		{
 			string final=texto;
 			final=final.Replace("'","'");
@@ -1178,19 +1172,19 @@ namespace LEXICO
 					string cod=codigo.valor.Trim();
 					cod=cod.Remove(0,1);
 					cod=cod.Remove(cod.Length-1,1);
-					agregar_miembro(new CodeSnippetTypeMember(remplezar_car_escape(cod)));
+					agregar_miembro(new CodeSnippetTypeMember(reemplazar_car_escape(cod)));
                     return;
 				}
 				else if (nodo.valor.Equals("<ensaye>"))
 				{
-					ContenedorInstrucciones cont;cont=new ContenedorInstrucciones();
+					ContenedorInstrucciones cont=new ContenedorInstrucciones();
 					CodeTryCatchFinallyStatement tryc=new CodeTryCatchFinallyStatement();
 					cont.contenedor=tryc;
 					cont.tipo=TipoContenedor.ensaye;
 					apilarContenedorInstrucciones(cont);
-					Nodo codigo;codigo=(Nodo)nodo.hijos[1];
+					Nodo codigo=(Nodo)nodo.hijos[1];
 					recorrer_todo(codigo);
-					Nodo codigo2;codigo2=(Nodo)nodo.hijos[2];
+					Nodo codigo2=(Nodo)nodo.hijos[2];
 					recorrer_todo(codigo2);
 					cont=(ContenedorInstrucciones)pila_instrucciones[pila_instrucciones.Count-1];
 					desapilarContenedorInstrucciones();
@@ -1204,18 +1198,18 @@ namespace LEXICO
 					string tipo="";
 					Nodo despues_de=(Nodo)nodo.hijos[1];
 					Nodo cuerpo=(Nodo)nodo.hijos[2];
-					bool aduana=false;
+					bool con_variable=false;
 					if (despues_de.hijos.Count>0)
 					{
-						Nodo despuedes2=(Nodo)despues_de.hijos[2];
-						Nodo nom=(Nodo)despuedes2.hijos[0];
-						Nodo tip=(Nodo)despuedes2.hijos[3];
+						Nodo declaracion=(Nodo)despues_de.hijos[2];
+						Nodo nom=(Nodo)declaracion.hijos[0];
+						Nodo tip=(Nodo)declaracion.hijos[3];
 						nombre=recorrer(nom,"");
 						tipo=recorrer(tip,"");
-						aduana=true;
+						con_variable=true;
 					}
 					CodeCatchClause ccc=new CodeCatchClause();
-					if (aduana)
+					if (con_variable)
 					{
 						ccc.LocalName=nombre;
 						ccc.CatchExceptionType=new CodeTypeReference(tipo);
@@ -1224,7 +1218,7 @@ namespace LEXICO
 					cont.contenedor=ccc;
 					cont.tipo=TipoContenedor.avise;
 					apilarContenedorInstrucciones(cont);
-					if (aduana)
+					if (con_variable)
 					{
 						Tipo tipo_class=existeClase(tipo);
 						if (tipo_class!=null)
@@ -1255,12 +1249,11 @@ namespace LEXICO
 				else if (nodo.valor.Equals("<mensaje>"))
 				{
 					mensaje_actual=new Mensaje();
-					Nodo id;id=(Nodo)nodo.hijos[0];
-					Nodo nom;nom=(Nodo)id.hijos[0];
+					Nodo id=(Nodo)nodo.hijos[0];
+					Nodo nom=(Nodo)id.hijos[0];
 					mensaje_actual.nombre=nom.valor;
 					//Recorrer los parámetros
-					Nodo pars;
-					pars=(Nodo)nodo.hijos[1];
+					Nodo pars=(Nodo)nodo.hijos[1];
 					mensaje_actual.parametros=new ArrayList();
 					if (pars.hijos.Count>0)
 					{
@@ -1340,12 +1333,11 @@ namespace LEXICO
 						}
 						variables_param.Add(obj);
 					}
-					Nodo por;
-					por=(Nodo)nodo.hijos[2];
+					Nodo por=(Nodo)nodo.hijos[2];
 					mensaje_actual.tipo_retorno="";
 					if (por.hijos.Count>0)
 					{
-						Nodo tipo_portable;tipo_portable=(Nodo)por.hijos[1];
+						Nodo tipo_portable=(Nodo)por.hijos[1];
 						string tipo_retorno=recorrer(tipo_portable,"").Replace("\""," ").Trim();
 						if (tipo_retorno.ToLower().Equals("cantidad") || tipo_retorno.ToLower().Equals("cantidades") || tipo_retorno.ToLower().Equals("caracter") || tipo_retorno.ToLower().Equals("caracteres"))
 						{
@@ -1363,7 +1355,7 @@ namespace LEXICO
 							mensaje_actual.tipo_retorno=met.ReturnType.ToString();
 						}
 					}
-					Nodo exl;exl=(Nodo)nodo.hijos[3];
+					Nodo exl=(Nodo)nodo.hijos[3];
 					
 					if (exl.hijos.Count>0)
 					{
@@ -1395,7 +1387,7 @@ namespace LEXICO
 						cc.Attributes=met.Attributes;
 						agregarConstructor(cc);
 						contexto_seccion_actual=ContextoMiembro.metodo;
-						ContenedorInstrucciones cont;cont=new ContenedorInstrucciones();
+						ContenedorInstrucciones cont=new ContenedorInstrucciones();
 						cont.contenedor=cc;
 						cont.tipo=TipoContenedor.metodo;
 						
@@ -1406,7 +1398,7 @@ namespace LEXICO
 					{
 						agregarMetodo(met);
 						contexto_seccion_actual=ContextoMiembro.metodo;
-						ContenedorInstrucciones cont;cont=new ContenedorInstrucciones();
+						ContenedorInstrucciones cont=new ContenedorInstrucciones();
 						cont.contenedor=met;
 						cont.tipo=TipoContenedor.metodo;
 						apilarContenedorInstrucciones(cont);
@@ -1464,7 +1456,7 @@ namespace LEXICO
 				}
 				else if (nodo.valor.Equals("<espacio_nombre>"))
 				{
-                    Nodo nom1; nom1 = (Nodo)nodo.hijos[1];
+                    Nodo nom1 = (Nodo)nodo.hijos[1];
                     string nstemp = recorrer(nom1, "");
                     apilar_espacionombres(nstemp);
 					agregarEspacioNombres(nstemp,false);
@@ -1479,19 +1471,18 @@ namespace LEXICO
 				else if (nodo.valor.Equals("<clase>"))
 				{
 					contexto_seccion_actual=ContextoMiembro.miembros;
-					Nodo var0;var0=(Nodo)nodo.hijos[1];
-					var0=(Nodo)var0.hijos[0];
-					string nombre_clase=var0.valor;
+					Nodo nom=(Nodo)nodo.hijos[1];
+					nom=(Nodo)nom.hijos[0];
+					string nombre_clase=nom.valor;
 					clase_actual=new Clase();
 					clase_actual.nombre=nombre_clase;
 					clase_actual.NS=ultimo_espacionombres();
-					TipoClase tipo_clase=TipoClase.interfaz;
-					tipo_clase=TipoClase.normal;
-					Nodo var1;var1=(Nodo)nodo.hijos[2];
-					if (var1.hijos.Count>0)
+					TipoClase tipo_clase=TipoClase.normal;
+					Nodo opcion_tipo=(Nodo)nodo.hijos[2];
+					if (opcion_tipo.hijos.Count>0)
 					{
-						Nodo var2;var2=(Nodo)var1.hijos[0];
-						switch (var2.valor)
+						Nodo tipo=(Nodo)opcion_tipo.hijos[0];
+						switch (tipo.valor)
 						{
 							case "es_interfaz":
 								tipo_clase=TipoClase.interfaz;
@@ -1505,11 +1496,11 @@ namespace LEXICO
 					nodo_reconocido_actual=existeClase(clase_actual.NS+"."+clase_actual.nombre);
 					clase_actual.tipo=nodo_reconocido_actual;
 					string herencia="";
-					Nodo var3;var3=(Nodo)nodo.hijos[3];
-					if (var3.hijos.Count>0)
+					Nodo opcion_herencia=(Nodo)nodo.hijos[3];
+					if (opcion_herencia.hijos.Count>0)
 					{
-						Nodo var4;var4=(Nodo)var3.hijos[1];
-						herencia=recorrer(var4,"").Replace("\""," ").Trim();
+						Nodo nom_padre=(Nodo)opcion_herencia.hijos[1];
+						herencia=recorrer(nom_padre,"").Replace("\""," ").Trim();
 						Tipo padre=existeClase(herencia);
 						if (padre!=null)
 						{
@@ -1527,10 +1518,9 @@ namespace LEXICO
 				}
 				else if (nodo.valor.Equals("<retornar>"))
 				{
-					Nodo var1;
-					var1=(Nodo)nodo.hijos[1];
+					Nodo exp=(Nodo)nodo.hijos[1];
 					apilarBuffer("");
-					recorrer_expresion(var1);
+					recorrer_expresion(exp);
 					string expresion=desapilarBuffer();
 					agregarInstruccion("return "+expresion);
 					return;
@@ -1553,7 +1543,7 @@ namespace LEXICO
                     CodeSnippetStatement sss = new CodeSnippetStatement("MessageBox.Show(\"Lexico V3.0\\n\\nhttp://www.sitio.example\");");
                     cmm.Statements.Add(sss);
 					contexto_seccion_actual=ContextoMiembro.metodo;
-					ContenedorInstrucciones cont;cont=new ContenedorInstrucciones();
+					ContenedorInstrucciones cont=new ContenedorInstrucciones();
 					cont.contenedor=cmm;
 					cont.tipo=TipoContenedor.metodo;
 					apilarContenedorInstrucciones(cont);
@@ -1601,7 +1591,7 @@ namespace LEXICO
 					linea_actual=nodo.linea;
 					archivo_actual=nodo.nombre_archivo;
 					agregar_es_un();
-					limpiarObjetoses_un();
+					limpiarObjetos_es_un();
 					pila_buffer.Clear();
 					return;
 				}
@@ -1822,7 +1812,7 @@ namespace LEXICO
 				}
 				else if (nodo.valor.Equals("<proteccion>"))
 				{
-					Nodo p;p=(Nodo)nodo.hijos[0];
+					Nodo p=(Nodo)nodo.hijos[0];
 					if (p.valor.Equals("privados"))
 					{
 						visibilidad_seccion=Visibilidad.privado;
@@ -1885,9 +1875,9 @@ namespace LEXICO
 						es_xibalbá_uku_pacha=false;
 						if (instrucciones_xibalbá.Length>2)
 						{
-							bool paso_por_error=true;
+							bool escape=true;
 							int desde=1,ultimo=-1;
-							instrucciones_xibalbá=remplezar_car_escape(instrucciones_xibalbá.Trim());
+							instrucciones_xibalbá=reemplazar_car_escape(instrucciones_xibalbá.Trim());
 							if (!instrucciones_xibalbá.StartsWith("\""))
 							{
 								errorSalida("El parámetro en Uku_Pacha no es una constante de carecteres, "+ubicacion(nodo),null);
@@ -1901,11 +1891,11 @@ namespace LEXICO
 								}
 								if (!instrucciones_xibalbá[ultimo-1].Equals('\\'))
 								{
-									paso_por_error=false;
+									escape=false;
 								}
 								desde=ultimo+1;
 							}
-							while (paso_por_error==true);
+							while (escape==true);
 							
 							if (!instrucciones_xibalbá.EndsWith("\""))
 							{
@@ -2240,8 +2230,7 @@ namespace LEXICO
 		
 		private ArrayList desapilarContadorLlamado()
 		{
-			ArrayList arr=(ArrayList)pila_longitud_llamado[pila_longitud_llamado.Count-1];
-			return arr;
+			return (ArrayList)pila_longitud_llamado[pila_longitud_llamado.Count-1];
 		}
 
 		private void configurarLlamado()
@@ -2258,8 +2247,7 @@ namespace LEXICO
 		private int ultima_longitud_llamado()
 		{
 			ArrayList longitud=(ArrayList)pila_longitud_llamado[pila_longitud_llamado.Count-1];
-			int en=(int)longitud[longitud.Count-1];
-			return en;
+			return (int)longitud[longitud.Count-1];
 		}
 
 		private void apilar_longitud_llamado(int longitud)
@@ -2522,7 +2510,7 @@ namespace LEXICO
 					}
 				}
 				string final="";
-				bool esprugadat=false;
+				bool usa_set=false;
 				if (noo!=null)
 				{
 					if (evaluar.tipo.nombre.ToLower()=="cantidad" || evaluar.tipo.nombre.ToLower()=="caracter")
@@ -2532,7 +2520,7 @@ namespace LEXICO
 							if (lado_izq.Trim().EndsWith("]"))
 							{
 								final=".set("+lado_derecho_copie+")";
-								esprugadat=true;
+								usa_set=true;
 							}
 							else
 							{
@@ -2542,7 +2530,7 @@ namespace LEXICO
 						else
 						{
 							final=".set("+lado_derecho_copie+")";
-							esprugadat=true;
+							usa_set=true;
 						}
 					}
 					else
@@ -2568,7 +2556,7 @@ namespace LEXICO
 				{
 					final=lado_derecho_copie;
 				}
-				if (esprugadat)
+				if (usa_set)
 				{
 					agregarInstruccion(lado_izq+final);
 				}
@@ -2969,7 +2957,7 @@ namespace LEXICO
 					pila_objetos.RemoveAt(pila_objetos.Count-1);
 					linea_actual=nodo.linea;
 					archivo_actual=nodo.nombre_archivo;
-					evaluarLLamado();
+					evaluarLlamado();
 				}
 				else
 				{
@@ -3024,7 +3012,7 @@ namespace LEXICO
 			return pila;
 		}
 
-		private void evaluarLLamado()
+		private void evaluarLlamado()
 		{
 			ArrayList llamado=ultimoLlamado();
 			bandera_mensaje=false;
@@ -3547,7 +3535,7 @@ namespace LEXICO
 			apilarContenedorInstrucciones(cont1);
 		}
 
-		//Agregar TAREEA
+		//Agregar TAREA
 		public void agregarTarea()
 		{
 			CodeTypeDeclaration clase=new CodeTypeDeclaration();
@@ -3586,7 +3574,7 @@ namespace LEXICO
 		}
 
 		//Limpiar objetos es_un
-		private void limpiarObjetoses_un()
+		private void limpiarObjetos_es_un()
 		{
 			pila_parametros.Clear();
 			pila_objetos_definiciones.Clear();
@@ -3626,7 +3614,7 @@ namespace LEXICO
 				if (clase==null)
 				{
 					error("No existe el objeto "+instancia+", en la línea "+linea_actual.ToString()+" en "+archivo_actual);
-					limpiarObjetoses_un();
+					limpiarObjetos_es_un();
 					return;
 				}
 			}
@@ -3685,21 +3673,21 @@ namespace LEXICO
 					if (obj.construir)
 					{
 						//Fin de definición dim*(objeto).
-						CodeIterationStatement[] util=new CodeIterationStatement[obj.dimensiones.Count];
-						string[] array=new string[obj.dimensiones.Count]; 
-						for (int o=0;o<array.Length;o++)
+						CodeIterationStatement[] ciclos=new CodeIterationStatement[obj.dimensiones.Count];
+						string[] contadores=new string[obj.dimensiones.Count]; 
+						for (int o=0;o<contadores.Length;o++)
 						{
-							array[o]="var_cic_next_lex"+o.ToString();
+							contadores[o]="var_cic_next_lex"+o.ToString();
 						}
 						buffer_final=obj.nombre+"[";
-						for (int l=0;l<util.Length;l++)
+						for (int l=0;l<ciclos.Length;l++)
 						{
-							util[l]=new CodeIterationStatement();
-							util[l].InitStatement=new CodeAssignStatement(new CodeSnippetExpression("int "+array[l]),new CodeSnippetExpression("0"));
-							util[l].TestExpression=new CodeSnippetExpression(array[l]+" < "+obj.dimensiones[l].ToString());
-							util[l].IncrementStatement=new CodeAssignStatement(new CodeSnippetExpression(array[l]),new CodeSnippetExpression(array[l]+" + 1"));
-							buffer_final=buffer_final+array[l];
-							if (l<util.Length-1)
+							ciclos[l]=new CodeIterationStatement();
+							ciclos[l].InitStatement=new CodeAssignStatement(new CodeSnippetExpression("int "+contadores[l]),new CodeSnippetExpression("0"));
+							ciclos[l].TestExpression=new CodeSnippetExpression(contadores[l]+" < "+obj.dimensiones[l].ToString());
+							ciclos[l].IncrementStatement=new CodeAssignStatement(new CodeSnippetExpression(contadores[l]),new CodeSnippetExpression(contadores[l]+" + 1"));
+							buffer_final=buffer_final+contadores[l];
+							if (l<ciclos.Length-1)
 							{
 								buffer_final+=",";
 							}
@@ -3722,12 +3710,12 @@ namespace LEXICO
 						{
 							buffer_final=buffer_final+"()";
 						}
-						util[util.Length-1].Statements.Add(new CodeSnippetExpression(buffer_final));
-						for (int l=util.Length-2;l>=0;l--)
+						ciclos[ciclos.Length-1].Statements.Add(new CodeSnippetExpression(buffer_final));
+						for (int l=ciclos.Length-2;l>=0;l--)
 						{
-							util[l].Statements.Add(util[l+1]);
+							ciclos[l].Statements.Add(ciclos[l+1]);
 						}
-						agregarCiclo(util[0]);
+						agregarCiclo(ciclos[0]);
 					}
 				}
 				else
@@ -3757,7 +3745,7 @@ namespace LEXICO
 					agregarInstruccion(buffer_final);
 				}
 			}
-			limpiarObjetoses_un();
+			limpiarObjetos_es_un();
 		}
 
 		private void agregar_muestre()
@@ -3783,8 +3771,8 @@ namespace LEXICO
 			switch (cont.tipo)
 			{
 				case TipoContenedor.clase:
-					CodeTypeDeclaration metodo=(CodeTypeDeclaration)cont.contenedor;
-					metodo.Members.Add(new CodeSnippetTypeMember("\t\t"+instruccion+";"));
+					CodeTypeDeclaration clase=(CodeTypeDeclaration)cont.contenedor;
+					clase.Members.Add(new CodeSnippetTypeMember("\t\t"+instruccion+";"));
 					break;
 				case TipoContenedor.metodo:
 					CodeMemberMethod metodo1=(CodeMemberMethod)cont.contenedor;
@@ -3807,8 +3795,8 @@ namespace LEXICO
 					cccd.FalseStatements.Add(new CodeSnippetExpression(instruccion));
 					break;
 				case TipoContenedor.mientras:
-					CodeIterationStatement metodo11=(CodeIterationStatement)cont.contenedor;
-					metodo11.Statements.Add(new CodeSnippetExpression(instruccion));
+					CodeIterationStatement cis=(CodeIterationStatement)cont.contenedor;
+					cis.Statements.Add(new CodeSnippetExpression(instruccion));
 					break;
 			}
 		}
@@ -3839,8 +3827,8 @@ namespace LEXICO
 					cccd.FalseStatements.Add(instruccion);
 					break;
 				case TipoContenedor.mientras:
-					CodeIterationStatement metodo11=(CodeIterationStatement)cont.contenedor;
-					metodo11.Statements.Add(instruccion);
+					CodeIterationStatement cis=(CodeIterationStatement)cont.contenedor;
+					cis.Statements.Add(instruccion);
 					break;
 			}
 		}
@@ -3871,8 +3859,8 @@ namespace LEXICO
 					cccd.FalseStatements.Add(ciclo);
 					break;
 				case TipoContenedor.mientras:
-					CodeIterationStatement metodo11=(CodeIterationStatement)cont.contenedor;
-					metodo11.Statements.Add(ciclo);
+					CodeIterationStatement cis=(CodeIterationStatement)cont.contenedor;
+					cis.Statements.Add(ciclo);
 					break;
 				case TipoContenedor.clase:
 					ciclos_clase.Add(ciclo);
@@ -3933,7 +3921,7 @@ namespace LEXICO
 				return;
 			}
 			bool estaMain=false;
-			if (contiene_main.Length>0 & tipo_aplicacion_compilar==TipoAplicacion.ejecutable)
+			if (contiene_main.Length>0 && tipo_aplicacion_compilar==TipoAplicacion.ejecutable)
 			{
 				for (int i=0;i<pila_clases_form.Count;i++)
 				{
@@ -4020,13 +4008,13 @@ namespace LEXICO
 				if (equivalente_cs)
 				{
 					//Generar equivalente .cs
-					string CS_Converter=nombre_archivo_compilar;
-					if (CS_Converter.ToLower().EndsWith(".lx"))
+					string archivo_cs=nombre_archivo_compilar;
+					if (archivo_cs.ToLower().EndsWith(".lx"))
 					{
-						CS_Converter=CS_Converter.Remove(CS_Converter.Length-3,3)+".cs";
+						archivo_cs=archivo_cs.Remove(archivo_cs.Length-3,3)+".cs";
 					}
 					Microsoft.CSharp.CSharpCodeProvider csp=new CSharpCodeProvider();
-					StreamWriter sw=new StreamWriter(CS_Converter,false,System.Text.Encoding.Default);
+					StreamWriter sw=new StreamWriter(archivo_cs,false,System.Text.Encoding.Default);
 					csp.GenerateCodeFromCompileUnit(unidad,sw,new CodeGeneratorOptions());
 					sw.Close();
 				}
@@ -4064,7 +4052,6 @@ namespace LEXICO
 				{
 					param.CompilerOptions=param.CompilerOptions+" /main:"+contiene_main;
 				}
-				param.GenerateInMemory=true;
 				CompilerResults crs=provider.CompileAssemblyFromDom(param,unidad);
 				if (crs.Errors.HasErrors) 
 				{

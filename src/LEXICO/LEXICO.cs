@@ -138,7 +138,7 @@ namespace JALBETRO
             generador.windir = windir;
             generador.parent_windir = parent_windir;
 
-            generador.inciar();
+            generador.iniciar();
         }
 
         /// <summary>

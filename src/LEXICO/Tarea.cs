@@ -4932,7 +4932,7 @@ namespace LEXICO
 			raiz.valor = "<todo>";
 			r = nttodo (raiz);
 			cod_error = r;
-			if (x.tipo == tipotoken.ninguno & r == -1) {
+			if (x.tipo == tipotoken.ninguno && r == -1) {
 				return true;
 			} else if (cod_error != -1) {
 				string mensaje = (string)mensajes_error[cod_error];
