@@ -56,15 +56,15 @@ namespace LEXICO
             cantidad.Members.Add(potencia);
             cantidad.Members.Add(potencia2);
 
-            CodeSnippetTypeMember arriba_igual = new CodeSnippetTypeMember("\tstatic public bool operator <=(Cantidad una, Cantidad otra){");
-            CodeSnippetTypeMember arriba_igual2 = new CodeSnippetTypeMember("\treturn una.get <= otra.get;\n\t}");
-            cantidad.Members.Add(arriba_igual);
-            cantidad.Members.Add(arriba_igual2);
-
-            CodeSnippetTypeMember abajo_igual = new CodeSnippetTypeMember("\tstatic public bool operator >=(Cantidad una, Cantidad otra){");
-            CodeSnippetTypeMember abajo_igual2 = new CodeSnippetTypeMember("\treturn una.get >= otra.get;\n\t}");
+            CodeSnippetTypeMember abajo_igual = new CodeSnippetTypeMember("\tstatic public bool operator <=(Cantidad una, Cantidad otra){");
+            CodeSnippetTypeMember abajo_igual2 = new CodeSnippetTypeMember("\treturn una.get <= otra.get;\n\t}");
             cantidad.Members.Add(abajo_igual);
             cantidad.Members.Add(abajo_igual2);
+
+            CodeSnippetTypeMember arriba_igual = new CodeSnippetTypeMember("\tstatic public bool operator >=(Cantidad una, Cantidad otra){");
+            CodeSnippetTypeMember arriba_igual2 = new CodeSnippetTypeMember("\treturn una.get >= otra.get;\n\t}");
+            cantidad.Members.Add(arriba_igual);
+            cantidad.Members.Add(arriba_igual2);
 
             CodeSnippetTypeMember arriba = new CodeSnippetTypeMember("\tstatic public bool operator >(Cantidad una, Cantidad otra){");
             CodeSnippetTypeMember arriba2 = new CodeSnippetTypeMember("\treturn una.get > otra.get;\n\t}");
@@ -111,35 +111,35 @@ namespace LEXICO
             cantidad.Members.Add(modulo);
             cantidad.Members.Add(modulo2);
 
-            CodeSnippetTypeMember suma_b = new CodeSnippetTypeMember("static public implicit operator byte(Cantidad cant){ return (byte)cant.value;}");
-            cantidad.Members.Add(suma_b);
+            CodeSnippetTypeMember conversion_b = new CodeSnippetTypeMember("static public implicit operator byte(Cantidad cant){ return (byte)cant.value;}");
+            cantidad.Members.Add(conversion_b);
 
-            CodeSnippetTypeMember suma_i = new CodeSnippetTypeMember("\tstatic public implicit operator int(Cantidad cant)");
-            CodeSnippetTypeMember suma_i2 = new CodeSnippetTypeMember("\t{");
-            CodeSnippetTypeMember suma_i3 = new CodeSnippetTypeMember("\t\treturn (int)cant.value;");
-            CodeSnippetTypeMember suma_i4 = new CodeSnippetTypeMember("\t}");
-            cantidad.Members.Add(suma_i);
-            cantidad.Members.Add(suma_i2);
-            cantidad.Members.Add(suma_i3);
-            cantidad.Members.Add(suma_i4);
+            CodeSnippetTypeMember conversion_i = new CodeSnippetTypeMember("\tstatic public implicit operator int(Cantidad cant)");
+            CodeSnippetTypeMember conversion_i2 = new CodeSnippetTypeMember("\t{");
+            CodeSnippetTypeMember conversion_i3 = new CodeSnippetTypeMember("\t\treturn (int)cant.value;");
+            CodeSnippetTypeMember conversion_i4 = new CodeSnippetTypeMember("\t}");
+            cantidad.Members.Add(conversion_i);
+            cantidad.Members.Add(conversion_i2);
+            cantidad.Members.Add(conversion_i3);
+            cantidad.Members.Add(conversion_i4);
 
-            CodeSnippetTypeMember suma_f = new CodeSnippetTypeMember("\tstatic public implicit operator float(Cantidad cant)");
-            CodeSnippetTypeMember suma_f2 = new CodeSnippetTypeMember("\t{");
-            CodeSnippetTypeMember suma_f3 = new CodeSnippetTypeMember("\t\treturn (float)cant.value;");
-            CodeSnippetTypeMember suma_f4 = new CodeSnippetTypeMember("\t}");
-            cantidad.Members.Add(suma_f);
-            cantidad.Members.Add(suma_f2);
-            cantidad.Members.Add(suma_f3);
-            cantidad.Members.Add(suma_f4);
+            CodeSnippetTypeMember conversion_f = new CodeSnippetTypeMember("\tstatic public implicit operator float(Cantidad cant)");
+            CodeSnippetTypeMember conversion_f2 = new CodeSnippetTypeMember("\t{");
+            CodeSnippetTypeMember conversion_f3 = new CodeSnippetTypeMember("\t\treturn (float)cant.value;");
+            CodeSnippetTypeMember conversion_f4 = new CodeSnippetTypeMember("\t}");
+            cantidad.Members.Add(conversion_f);
+            cantidad.Members.Add(conversion_f2);
+            cantidad.Members.Add(conversion_f3);
+            cantidad.Members.Add(conversion_f4);
 
-            CodeSnippetTypeMember suma_d = new CodeSnippetTypeMember("\tstatic public implicit operator double(Cantidad cant)");
-            CodeSnippetTypeMember suma_d2 = new CodeSnippetTypeMember("\t{");
-            CodeSnippetTypeMember suma_d3 = new CodeSnippetTypeMember("\t\treturn (double)cant.value;");
-            CodeSnippetTypeMember suma_d4 = new CodeSnippetTypeMember("\t}");
-            cantidad.Members.Add(suma_d);
-            cantidad.Members.Add(suma_d2);
-            cantidad.Members.Add(suma_d3);
-            cantidad.Members.Add(suma_d4);
+            CodeSnippetTypeMember conversion_d = new CodeSnippetTypeMember("\tstatic public implicit operator double(Cantidad cant)");
+            CodeSnippetTypeMember conversion_d2 = new CodeSnippetTypeMember("\t{");
+            CodeSnippetTypeMember conversion_d3 = new CodeSnippetTypeMember("\t\treturn (double)cant.value;");
+            CodeSnippetTypeMember conversion_d4 = new CodeSnippetTypeMember("\t}");
+            cantidad.Members.Add(conversion_d);
+            cantidad.Members.Add(conversion_d2);
+            cantidad.Members.Add(conversion_d3);
+            cantidad.Members.Add(conversion_d4);
 
             CodeSnippetTypeMember operator_b = new CodeSnippetTypeMember("static public implicit operator Cantidad(byte valor){return new Cantidad(valor);}");
             cantidad.Members.Add(operator_b);
@@ -182,27 +182,27 @@ namespace LEXICO
             tryEstableval.TryStatements.Add(new CodeSnippetExpression("Cantidad aux = (Cantidad)valor"));
             tryEstableval.TryStatements.Add(new CodeSnippetExpression("value = aux.get"));            
             tryEstableval.TryStatements.Add(new CodeSnippetExpression("return"));
-            CodeCatchClause catch_receta = new CodeCatchClause("ex", new CodeTypeReference(typeof(Exception)));
-            catch_receta.Statements.Add(new CodeSnippetStatement("ex.GetHashCode();"));
-            tryEstableval.CatchClauses.Add(catch_receta);
+            CodeCatchClause captura = new CodeCatchClause("ex", new CodeTypeReference(typeof(Exception)));
+            captura.Statements.Add(new CodeSnippetStatement("ex.GetHashCode();"));
+            tryEstableval.CatchClauses.Add(captura);
             set.Statements.Add(tryEstableval);
 
             CodeTryCatchFinallyStatement tryEstablevald = new CodeTryCatchFinallyStatement();
             tryEstablevald.TryStatements.Add(new CodeSnippetExpression("value = Double.Parse(valor.ToString())"));            
             tryEstablevald.TryStatements.Add(new CodeSnippetExpression("return"));
-            tryEstablevald.CatchClauses.Add(catch_receta);
+            tryEstablevald.CatchClauses.Add(captura);
             set.Statements.Add(tryEstablevald);
 
             CodeTryCatchFinallyStatement tryEstablevalf = new CodeTryCatchFinallyStatement();
             tryEstablevalf.TryStatements.Add(new CodeSnippetExpression("value = (Double)float.Parse(valor.ToString())"));            
             tryEstablevalf.TryStatements.Add(new CodeSnippetExpression("return"));
-            tryEstablevalf.CatchClauses.Add(catch_receta);
+            tryEstablevalf.CatchClauses.Add(captura);
             set.Statements.Add(tryEstablevalf);
 
             CodeTryCatchFinallyStatement tryEstablevalb = new CodeTryCatchFinallyStatement();
             tryEstablevalb.TryStatements.Add(new CodeSnippetExpression("value = (Double)byte.Parse(valor.ToString())"));            
             tryEstablevalb.TryStatements.Add(new CodeSnippetExpression("return"));
-            tryEstablevalb.CatchClauses.Add(catch_receta);
+            tryEstablevalb.CatchClauses.Add(captura);
             set.Statements.Add(tryEstablevalb);
 
             set.Statements.Add(new CodeSnippetExpression("value = (Double)int.Parse(valor.ToString())"));            
@@ -214,53 +214,53 @@ namespace LEXICO
             demeCaracteres.Statements.Add(new CodeSnippetExpression("return value.ToString()"));            
             cantidad.Members.Add(demeCaracteres);
 
-            CodeSnippetTypeMember cbCantidadcadena = new CodeSnippetTypeMember("\t\tpublic override String ToString(){return value.ToString();}");            
-            cantidad.Members.Add(cbCantidadcadena);
+            CodeSnippetTypeMember a_cadena = new CodeSnippetTypeMember("\t\tpublic override String ToString(){return value.ToString();}");            
+            cantidad.Members.Add(a_cadena);
 
-            CodeSnippetTypeMember igualdad = new CodeSnippetTypeMember("public override int GetHashCode(){ return base.GetHashCode();}");
-            cantidad.Members.Add(igualdad);
+            CodeSnippetTypeMember hashcode = new CodeSnippetTypeMember("public override int GetHashCode(){ return base.GetHashCode();}");
+            cantidad.Members.Add(hashcode);
 
             return cantidad;
         }
 
         public static CodeTypeDeclaration claseEntre()
         {
-            CodeTypeDeclaration cbEntreconsola = new CodeTypeDeclaration();
-            cbEntreconsola.Name = "Entre";
-            cbEntreconsola.IsClass = true;
-            cbEntreconsola.Attributes = MemberAttributes.Public | MemberAttributes.Final;
+            CodeTypeDeclaration entre = new CodeTypeDeclaration();
+            entre.Name = "Entre";
+            entre.IsClass = true;
+            entre.Attributes = MemberAttributes.Public | MemberAttributes.Final;
             CodeSnippetTypeMember variables = new CodeSnippetTypeMember("private static Form ventana; \nprivate static Label var;\nprivate static TextBox texto;\nprivate static Button boton;\nprivate static string valor = \"\"; \n\n");
-            cbEntreconsola.Members.Add(variables);
+            entre.Members.Add(variables);
             CodeSnippetTypeMember funcion = new CodeSnippetTypeMember("public static string Dialogo_entre(string titulo)\n{\ncrear_ventana(titulo);\nventana.ShowDialog();\nreturn valor;\n}");
-            cbEntreconsola.Members.Add(funcion);
+            entre.Members.Add(funcion);
             CodeSnippetTypeMember ventana = new CodeSnippetTypeMember(
                 "\n\nprivate static void crear_ventana(string nombre)\n{   \nventana = new Form();\nventana.Text = \"Entre: \" + nombre;\nventana.ClientSize = new System.Drawing.Size(305, 140);\nventana.MinimumSize = new System.Drawing.Size(305, 140);\nventana.MaximumSize = new System.Drawing.Size(305, 140);\nventana.MaximizeBox = false;\nventana.MinimizeBox = false;\nventana.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;\nventana.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;\nvar = new Label();\nvar.Text = nombre + \":\";\nvar.SetBounds(10, 10, 280, 25);\nventana.Controls.Add(var);\ntexto = new TextBox();\ntexto.KeyDown += keyup;\ntexto.SetBounds(10, 35, 280, 25);\nventana.Controls.Add(texto);\nboton = new Button();\nboton.Text = \"Aceptar\";\nboton.SetBounds(112, 70, 80, 25); \nboton.Click += clic;\nboton.Focus();\nventana.Controls.Add(boton);\n}");
-            cbEntreconsola.Members.Add(ventana);
+            entre.Members.Add(ventana);
             CodeSnippetTypeMember tecla = new CodeSnippetTypeMember("\nprivate static void keyup(object sender, KeyEventArgs e)\n{\nif (e.KeyValue == 13)\n{\nventana.DialogResult = DialogResult.OK;\nvalor = texto.Text;\nventana.Close();\n}\n}");
-            cbEntreconsola.Members.Add(tecla);
+            entre.Members.Add(tecla);
             CodeSnippetTypeMember p_clic = new CodeSnippetTypeMember("\nprivate static void clic(object sender, EventArgs e)\n{\nventana.DialogResult = DialogResult.OK;\nvalor = texto.Text;\nventana.Close();\n}");
-            cbEntreconsola.Members.Add(p_clic);
-            return cbEntreconsola;
+            entre.Members.Add(p_clic);
+            return entre;
         }
 
         public static CodeTypeDeclaration claseEntreMovil()
         {
-            CodeTypeDeclaration cbEntreconsola = new CodeTypeDeclaration();
-            cbEntreconsola.Name = "Entre";
-            cbEntreconsola.IsClass = true;
-            cbEntreconsola.Attributes = MemberAttributes.Public | MemberAttributes.Final;
+            CodeTypeDeclaration entre = new CodeTypeDeclaration();
+            entre.Name = "Entre";
+            entre.IsClass = true;
+            entre.Attributes = MemberAttributes.Public | MemberAttributes.Final;
             CodeSnippetTypeMember variables = new CodeSnippetTypeMember("private static Form ventana; \nprivate static Label var;\nprivate static TextBox texto;\nprivate static Button boton;\nprivate static string valor = \"\"; \n\n");
-            cbEntreconsola.Members.Add(variables);
+            entre.Members.Add(variables);
             CodeSnippetTypeMember funcion = new CodeSnippetTypeMember("public static string Dialogo_entre(string titulo)\n{\ncrear_ventana(titulo);\nventana.ShowDialog();\nreturn valor;\n}");
-            cbEntreconsola.Members.Add(funcion);
+            entre.Members.Add(funcion);
             CodeSnippetTypeMember ventana = new CodeSnippetTypeMember(
                 "\n\nprivate static void crear_ventana(string nombre)\n{   \nventana = new Form();\nventana.Text = \"Entre: \" + nombre;\nventana.ClientSize = new System.Drawing.Size(240, 100);\nventana.MaximizeBox = false;\nventana.MinimizeBox = false;\nventana.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;\nvar = new Label();\nvar.Text = nombre + \":\";\nvar.Size = new Size(234, 20);\nvar.Location = new Point(3, 14);\nventana.Controls.Add(var);\ntexto = new TextBox();\ntexto.KeyDown += keyup;\ntexto.Size = new Size(234, 21);\ntexto.Location = new Point(3, 37);\nventana.Controls.Add(texto);\nboton = new Button();\nboton.Text = \"Aceptar\";\nboton.Size = new Size(72, 20);\nboton.Location = new Point(3, 64);\nboton.Click += clic;\nboton.Focus();\nventana.Controls.Add(boton);\n}");
-            cbEntreconsola.Members.Add(ventana);
+            entre.Members.Add(ventana);
             CodeSnippetTypeMember tecla = new CodeSnippetTypeMember("\nprivate static void keyup(object sender, KeyEventArgs e)\n{\nif (e.KeyValue == 13)\n{\nventana.DialogResult = DialogResult.OK;\nvalor = texto.Text;\nventana.Close();\n}\n}");
-            cbEntreconsola.Members.Add(tecla);
+            entre.Members.Add(tecla);
             CodeSnippetTypeMember p_clic = new CodeSnippetTypeMember("\nprivate static void clic(object sender, EventArgs e)\n{\nventana.DialogResult = DialogResult.OK;\nvalor = texto.Text;\nventana.Close();\n}");
-            cbEntreconsola.Members.Add(p_clic);
-            return cbEntreconsola;
+            entre.Members.Add(p_clic);
+            return entre;
         }
 
         public static CodeTypeDeclaration claseCaracter()
@@ -269,8 +269,8 @@ namespace LEXICO
             caracter.Name = "Caracter";
             caracter.IsClass = true;
             caracter.Attributes = MemberAttributes.Public | MemberAttributes.Final;           
-            CodeSnippetTypeMember var = new CodeSnippetTypeMember("\n\tprivate string valor;");
-            caracter.Members.Add(var);
+            CodeSnippetTypeMember valor = new CodeSnippetTypeMember("\n\tprivate string valor;");
+            caracter.Members.Add(valor);
 
             CodeSnippetTypeMember suma_c = new CodeSnippetTypeMember("\tstatic public Caracter operator +(Caracter una, Caracter otra){");
             CodeSnippetTypeMember suma_c2 = new CodeSnippetTypeMember("\tCaracter nuevo = una.get() + otra.get();\n\treturn nuevo;\n\t}");
@@ -280,8 +280,8 @@ namespace LEXICO
             CodeSnippetTypeMember constructor = new CodeSnippetTypeMember("\n\tpublic Caracter(string valor) {this.valor = valor;}");
             caracter.Members.Add(constructor);
 
-            CodeSnippetTypeMember valor_c = new CodeSnippetTypeMember("\n\tpublic string get(){ return valor;\t}");
-            caracter.Members.Add(valor_c);
+            CodeSnippetTypeMember get = new CodeSnippetTypeMember("\n\tpublic string get(){ return valor;\t}");
+            caracter.Members.Add(get);
 
             CodeSnippetTypeMember demeCantidad = new CodeSnippetTypeMember("\n\tpublic Double demeCantidad() { return Double.Parse(valor); }");
             caracter.Members.Add(demeCantidad);
@@ -298,11 +298,11 @@ namespace LEXICO
             CodeSnippetTypeMember concatenar = new CodeSnippetTypeMember("\n\tpublic static string Concatenar(string stra, string strb){return String.Concat(stra, strb);}");
             caracter.Members.Add(concatenar);
 
-            CodeSnippetTypeMember c_caracter = new CodeSnippetTypeMember("\t\tpublic override String ToString(){return valor;}");
-            caracter.Members.Add(c_caracter);
+            CodeSnippetTypeMember a_cadena = new CodeSnippetTypeMember("\t\tpublic override String ToString(){return valor;}");
+            caracter.Members.Add(a_cadena);
 
-            CodeSnippetTypeMember cantidad_caracter = new CodeSnippetTypeMember("\t\tpublic void set(object val){\n\t\t\tthis.valor = val.ToString();\n\t\t}");
-            caracter.Members.Add(cantidad_caracter);
+            CodeSnippetTypeMember set = new CodeSnippetTypeMember("\t\tpublic void set(object val){\n\t\t\tthis.valor = val.ToString();\n\t\t}");
+            caracter.Members.Add(set);
 
             CodeSnippetTypeMember abajo = new CodeSnippetTypeMember("static public bool operator <(Caracter una, Caracter otra){return string.Compare(una.get(), otra.get()) == -1;}");
             caracter.Members.Add(abajo);
@@ -310,11 +310,11 @@ namespace LEXICO
             CodeSnippetTypeMember arriba = new CodeSnippetTypeMember("static public bool operator >(Caracter una, Caracter otra) { return string.Compare(una.get(), otra.get()) > 0; }");
             caracter.Members.Add(arriba);
 
-            CodeSnippetTypeMember arriba_igual = new CodeSnippetTypeMember("static public bool operator <=(Caracter una, Caracter otra) { return string.Compare(una.get(), otra.get()) <= 0; }");
-            caracter.Members.Add(arriba_igual);
-
-            CodeSnippetTypeMember abajo_igual = new CodeSnippetTypeMember("static public bool operator >=(Caracter una, Caracter otra) { return string.Compare(una.get(), otra.get()) >= 0; }");
+            CodeSnippetTypeMember abajo_igual = new CodeSnippetTypeMember("static public bool operator <=(Caracter una, Caracter otra) { return string.Compare(una.get(), otra.get()) <= 0; }");
             caracter.Members.Add(abajo_igual);
+
+            CodeSnippetTypeMember arriba_igual = new CodeSnippetTypeMember("static public bool operator >=(Caracter una, Caracter otra) { return string.Compare(una.get(), otra.get()) >= 0; }");
+            caracter.Members.Add(arriba_igual);
             
             CodeSnippetTypeMember igual = new CodeSnippetTypeMember("static public bool operator ==(Caracter una, Caracter otra) { return una.get() == otra.get(); }");
             caracter.Members.Add(igual);
@@ -343,11 +343,11 @@ namespace LEXICO
             constructor.Attributes = MemberAttributes.Public | MemberAttributes.Final;
             Xibalbá.Members.Add(constructor);
 
-            CodeMemberMethod fn_exe = new CodeMemberMethod();
-            fn_exe.Attributes = MemberAttributes.Public | MemberAttributes.Final;
-            fn_exe.Name = "Uku_Pacha";
-            fn_exe.Parameters.Add(new CodeParameterDeclarationExpression(typeof(string), "instrucciones"));
-            Xibalbá.Members.Add(fn_exe);
+            CodeMemberMethod uku_pacha = new CodeMemberMethod();
+            uku_pacha.Attributes = MemberAttributes.Public | MemberAttributes.Final;
+            uku_pacha.Name = "Uku_Pacha";
+            uku_pacha.Parameters.Add(new CodeParameterDeclarationExpression(typeof(string), "instrucciones"));
+            Xibalbá.Members.Add(uku_pacha);
             return Xibalbá;
         }
     }   

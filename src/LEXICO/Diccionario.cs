@@ -29,7 +29,7 @@ namespace LEXICO
 			for (int i=0;i<palabras.Length;i++)
 			{
 				// Obtener significados separados por coma
-				string[] sigs = ObtenerPalabraSignificao(i);
+				string[] sigs = ObtenerSignificados(i);
 				// Si pertenece a alguno retornar la palabra
 				if (sigs.Length>0 && Contiene(sigs,significado))
 				{
@@ -64,7 +64,7 @@ namespace LEXICO
 		}
 		
 		// Obtiene los significados de cada palabra separados por comas
-		private string[] ObtenerPalabraSignificao(int pos)
+		private string[] ObtenerSignificados(int pos)
 		{
 			if (significados[pos] != null)
 			{

@@ -35,7 +35,7 @@ namespace JALBETRO
         /// </summary>
         bool es_movil = true;
         /// <summary>
-        /// Almacena la el nombre del archivo en el que se imprimiran los mensajes desde línea de comandos.
+        /// Almacena el nombre del archivo en el que se imprimiran los mensajes desde línea de comandos.
         /// </summary>
         string nombre_archivo_salida = "";
         /// <summary>
@@ -116,7 +116,7 @@ namespace JALBETRO
             }
         }
         /// <summary>
-        /// Compila el código fuente recibido.<para> Se debe llamar perentoriamente este método pára iniciar la copilación.</para> 
+        /// Compila el código fuente recibido.<para> Se debe llamar perentoriamente este método para iniciar la compilación.</para> 
         /// </summary>
         public void compilar()
         {
@@ -315,9 +315,9 @@ namespace JALBETRO
 
         }
         /// <summary>
-        /// Escribe un mensaje de error de compilación d ela aplicación y la finaliza.
+        /// Escribe un mensaje de error de compilación de la aplicación y la finaliza.
         /// </summary>
-        /// <param name="mensaje">Mensaje de error que se va a mostrar antes de terminat la ejecución.</param>
+        /// <param name="mensaje">Mensaje de error que se va a mostrar antes de terminar la ejecución.</param>
         private void errorSalida(string mensaje)
         {
             Console.WriteLine("(LEXICO) ERROR: " + mensaje);

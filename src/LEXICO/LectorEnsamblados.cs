@@ -1,6 +1,5 @@
 using System;
 using System.Collections;
-using System.Windows.Forms;
 using System.Reflection;
 
 
@@ -159,7 +158,8 @@ namespace LEXICO
           PropertyInfo[] pifs = padre.tip.GetProperties();
           for(int i=0;i<pifs.Length;i++)   
           {
-             Atributo a = default(Atributo);a.nombre=pifs[i].Name;
+             Atributo a = default(Atributo);
+             a.nombre=pifs[i].Name;
              a.tipo=pifs[i].PropertyType.Namespace + "." + pifs[i].PropertyType.Name;
              hijo.propiedades.Add(a);
           }
@@ -169,7 +169,8 @@ namespace LEXICO
              
           for(int i=0;i<miis.Length;i++)   
           {
-             Mensaje m = default(Mensaje);m.nombre=miis[i].Name;
+             Mensaje m = default(Mensaje);
+             m.nombre=miis[i].Name;
              m.tipo_retorno=miis[i].ReturnType.ToString();             
              ParameterInfo[] pifms = miis[i].GetParameters();
              m.parametros=new ArrayList();
@@ -187,7 +188,8 @@ namespace LEXICO
           ConstructorInfo[] cifs = padre.tip.GetConstructors();
           for(int i=0;i<cifs.Length;i++)   
           {
-             Mensaje c = default(Mensaje);c.nombre=hijo.nombre;             
+             Mensaje c = default(Mensaje);
+             c.nombre=hijo.nombre;             
              ParameterInfo[] pifcs = cifs[i].GetParameters();
              c.parametros=new ArrayList();             
              for (int j=0;j<pifcs.Length;j++)
@@ -204,7 +206,8 @@ namespace LEXICO
           FieldInfo[] fifs = padre.tip.GetFields();
           for(int i=0;i<fifs.Length;i++)   
           {
-             Atributo a = default(Atributo);a.nombre=fifs[i].Name;
+             Atributo a = default(Atributo);
+             a.nombre=fifs[i].Name;
              a.tipo=fifs[i].FieldType.ToString();
              hijo.propiedades.Add(a);
           }
@@ -213,7 +216,8 @@ namespace LEXICO
           EventInfo[] eifs = padre.tip.GetEvents();
           for(int i=0;i<eifs.Length;i++)   
           {
-             Mensaje eve = default(Mensaje);eve.nombre=eifs[i].Name;
+             Mensaje eve = default(Mensaje);
+             eve.nombre=eifs[i].Name;
              MethodInfo amet=eifs[i].GetAddMethod();             
              ParameterInfo[] pifes = amet.GetParameters();
              eve.parametros=new ArrayList();             

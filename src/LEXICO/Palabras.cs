@@ -2,8 +2,7 @@ using System.Collections.Generic;
 
 namespace LEXICO
 {
-    class 
-        Palabras
+    class Palabras
     { 
         internal static Dictionary<string, int> //palabras reservadas
             reservadas = new Dictionary<string, int>

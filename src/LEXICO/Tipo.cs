@@ -19,8 +19,7 @@ namespace LEXICO
 				string str1 = (tipo1.Namespace + "." + tipo1.Name).ToLower();
 			  	string str2 = (tipo2.Namespace + "." + tipo2.Name).ToLower();
 
-			  	return string.
-			    	Compare(str1, str2);
+			  	return string.Compare(str1, str2);
 			}
 			else
 			  	throw new ArgumentException("El objeto no es de tipo Tipo");

@@ -84,7 +84,7 @@ namespace LEXICO_compiler
                 this.diccionario = new LEXICO.Diccionario(palabras_claves);
             }
             this.nombre_archivo = nombre_archivo;
-            this.CargarSeperadores();
+            this.CargarSeparadores();
             this.texto = text;
             this.sincomentarios = texto;
             this.pos_actual = 0;
@@ -100,14 +100,14 @@ namespace LEXICO_compiler
         {
             this.diccionario = new LEXICO.Diccionario(this.palabras_claves);
             this.nombre_archivo = nombre_archivo;
-            this.CargarSeperadores();
+            this.CargarSeparadores();
             this.texto = text;
             this.sincomentarios = texto;
             this.pos_actual = 0;
             this.linea = 1;
         }
         
-        private void CargarSeperadores()
+        private void CargarSeparadores()
         {
             this.separadores = new List<char>();
             this.separadores.Add('{');
@@ -478,8 +478,7 @@ namespace LEXICO_compiler
             
             if (tok.valor_real.Length == 1)
             {
-                char c;
-                c = tok.valor_real.ToCharArray()[0];
+                char c = tok.valor_real[0];
                 switch (c)
                 {
                     case '=':
@@ -588,9 +587,7 @@ namespace LEXICO_compiler
 
         String esPalabraClave(String palabra)
         {
-            string tipo_palabra = "";
-            tipo_palabra = this.diccionario.ObtenerPalabra(palabra);
-            return tipo_palabra;
+            return this.diccionario.ObtenerPalabra(palabra);
         }
 
         

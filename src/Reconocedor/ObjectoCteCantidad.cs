@@ -48,8 +48,8 @@ namespace Reconocedor
 			System.String cad = "";
 			for (int i = 0; i < pila.Count; i++)
 			{
-				char texto = (char) pila[i];
-				cad += texto.ToString();
+				char caracter = (char) pila[i];
+				cad += caracter.ToString();
 			}
 			pila.Clear();
 			System.Console.WriteLine(cad);

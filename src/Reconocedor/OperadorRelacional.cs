@@ -33,8 +33,8 @@ namespace Reconocedor
             string respuestaPila = "";
             for (int i = 0; i < pila.Count; i++)
             {
-                char pepe = (char)pila[i];
-                respuestaPila += pepe.ToString();
+                char caracter = (char)pila[i];
+                respuestaPila += caracter.ToString();
             }
             pila.Clear();
             Console.WriteLine(respuestaPila);
