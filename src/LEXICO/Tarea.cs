@@ -142,7 +142,8 @@ namespace LEXICO
 			{
 				switch (x.valor_parser) {
 				case "espaciodenombres":
-					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );			leer();
+					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );
+					leer();
 					res = ntnombre_instancia(nodo.nuevoHijo("<nombre_instancia>",false, x.linea, nombre_archivo));
 					if(res != -1)
 						return res;
@@ -282,7 +283,8 @@ namespace LEXICO
 			{
 				switch (x.valor_parser) {
 				case "sinónimos":
-					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );			leer();
+					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );
+					leer();
 					res = ntdos_puntos_opcionales(nodo.nuevoHijo("<dos_puntos_opcionales>",false, x.linea, nombre_archivo));
 					if(res != -1)
 						return res;
@@ -355,10 +357,12 @@ namespace LEXICO
 			{
 				switch (x.valor_parser) {
 				case "objeto_cte_caracteres":
-					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );			leer();
+					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );
+					leer();
 					if (x.valor_parser == "objeto_cte_caracteres")
 					{
-						nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );						leer();
+						nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );
+						leer();
 						return res;
 					}
 					else {
@@ -381,7 +385,8 @@ namespace LEXICO
 			{
 				switch (x.valor_parser) {
 				case ",":
-					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );			leer();
+					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );
+					leer();
 					res = ntpareja_claves(nodo.nuevoHijo("<pareja_claves>",false, x.linea, nombre_archivo));
 					if(res != -1)
 						return res;
@@ -491,7 +496,8 @@ namespace LEXICO
 			{
 				switch (x.valor_parser) {
 				case "clase":
-					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );			leer();
+					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );
+					leer();
 					res = ntnombre(nodo.nuevoHijo("<nombre>",false, x.linea, nombre_archivo));
 					if(res != -1)
 						return res;
@@ -554,10 +560,12 @@ namespace LEXICO
 			{
 				switch (x.valor_parser) {
 				case "es_interfaz":
-					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );			leer();
+					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );
+					leer();
 					return res;
 				case "es_abstracta":
-					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );			leer();
+					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );
+					leer();
 					return res;
 				case "derivada_de":
 				case "{":
@@ -586,7 +594,8 @@ namespace LEXICO
 			{
 				switch (x.valor_parser) {
 				case "derivada_de":
-					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );			leer();
+					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );
+					leer();
 					res = ntinstancia(nodo.nuevoHijo("<instancia>",false, x.linea, nombre_archivo));
 					return res;
 				case "{":
@@ -710,10 +719,12 @@ namespace LEXICO
 			{
 				switch (x.valor_parser) {
 				case "privados":
-					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );			leer();
+					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );
+					leer();
 					return res;
 				case "publicos":
-					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );			leer();
+					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );
+					leer();
 					return res;
 				// 24
 				default:
@@ -732,10 +743,12 @@ namespace LEXICO
 			{
 				switch (x.valor_parser) {
 				case "exclusivo":
-					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );			leer();
+					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );
+					leer();
 					return res;
 				case "exclusiva":
-					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );			leer();
+					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );
+					leer();
 					return res;
 				case "{":
 				case "muestre":
@@ -802,7 +815,8 @@ namespace LEXICO
 			{
 				switch (x.valor_parser) {
 				case "es_funcion":
-					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );			leer();
+					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );
+					leer();
 					res = ntnombre_instancia_funcion(nodo.nuevoHijo("<nombre_instancia_funcion>",false, x.linea, nombre_archivo));
 					return res;
 				case "exclusivo":
@@ -883,7 +897,8 @@ namespace LEXICO
 				case "casos":
 					return res;
 				case "(":
-					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );			leer();
+					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );
+					leer();
 					res = ntdef_parametro(nodo.nuevoHijo("<def_parametro>",false, x.linea, nombre_archivo));
 					if(res != -1)
 						return res;
@@ -892,7 +907,8 @@ namespace LEXICO
 						return res;
 					if (x.valor_parser == ")")
 					{
-						nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );					leer();
+						nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );
+						leer();
 						return res;
 					}
 					else {
@@ -915,7 +931,8 @@ namespace LEXICO
 			{
 				switch (x.valor_parser) {
 				case ",":
-					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );			leer();
+					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );
+					leer();
 					res = ntdef_parametro(nodo.nuevoHijo("<def_parametro>",false, x.linea, nombre_archivo));
 					if(res != -1)
 						return res;
@@ -940,7 +957,8 @@ namespace LEXICO
 			{
 				switch (x.valor_parser) {
 				case "es":
-					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );			leer();
+					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );
+					leer();
 					res = ntun(nodo.nuevoHijo("<un>",false, x.linea, nombre_archivo));
 					if(res != -1)
 						return res;
@@ -1021,25 +1039,31 @@ namespace LEXICO
 			{
 				switch (x.valor_parser) {
 				case "mictlán":
-					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );			leer();
+					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );
+					leer();
 					if (x.valor_parser == ".")
 					{
-						nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );					leer();
+						nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );
+						leer();
 						if (x.valor_parser == "metnal")
 						{
-							nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );						leer();
+							nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );
+							leer();
 							if (x.valor_parser == "(")
 							{
-								nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );							leer();
+								nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );
+								leer();
 								res = ntflujo(nodo.nuevoHijo("<flujo>",false, x.linea, nombre_archivo));
 								if(res != -1)
 									return res;
 								if (x.valor_parser == "objeto_cte_caracteres")
 								{
-									nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );								leer();
+									nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );
+									leer();
 									if (x.valor_parser == ")")
 									{
-										nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );									leer();
+										nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );
+										leer();
 										return res;
 									}
 									else {
@@ -1082,7 +1106,8 @@ namespace LEXICO
 			{
 				switch (x.valor_parser) {
 				case "mensajes":
-					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );			leer();
+					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );
+					leer();
 					res = ntdos_puntos_opcionales(nodo.nuevoHijo("<dos_puntos_opcionales>",false, x.linea, nombre_archivo));
 					if(res != -1)
 						return res;
@@ -1174,7 +1199,8 @@ namespace LEXICO
 			{
 				switch (x.valor_parser) {
 				case "tarea":
-					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );			leer();
+					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );
+					leer();
 					res = ntgrupo_acciones(nodo.nuevoHijo("<grupo_acciones>",false, x.linea, nombre_archivo));
 					return res;
 				// 38
@@ -1220,10 +1246,12 @@ namespace LEXICO
 			{
 				switch (x.valor_parser) {
 				case "incluya":
-					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );			leer();
+					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );
+					leer();
 					if (x.valor_parser == "objeto_cte_caracteres")
 					{
-						nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );					leer();
+						nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );
+						leer();
 						res = ntmas_incluya(nodo.nuevoHijo("<mas_incluya>",false, x.linea, nombre_archivo));
 						return res;
 					}
@@ -1247,10 +1275,12 @@ namespace LEXICO
 			{
 				switch (x.valor_parser) {
 				case ",":
-					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );			leer();
+					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );
+					leer();
 					if (x.valor_parser == "objeto_cte_caracteres")
 					{
-						nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );					leer();
+						nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );
+						leer();
 						res = ntmas_incluya(nodo.nuevoHijo("<mas_incluya>",false, x.linea, nombre_archivo));
 						return res;
 					}
@@ -1335,10 +1365,12 @@ namespace LEXICO
 			{
 				switch (x.valor_parser) {
 				case "casos":
-					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );			leer();
+					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );
+					leer();
 					if (x.valor_parser == "de")
 					{
-						nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );					leer();
+						nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );
+						leer();
 						res = ntllamado(nodo.nuevoHijo("<llamado>",false, x.linea, nombre_archivo));
 						if(res != -1)
 							return res;
@@ -1417,7 +1449,8 @@ namespace LEXICO
 			{
 				switch (x.valor_parser) {
 				case "caso":
-					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );			leer();
+					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );
+					leer();
 					res = ntexp(nodo.nuevoHijo("<exp>",false, x.linea, nombre_archivo));
 					if(res != -1)
 						return res;
@@ -1429,7 +1462,8 @@ namespace LEXICO
 						return res;
 					if (x.valor_parser == "salte")
 					{
-						nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );					leer();
+						nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );
+						leer();
 						return res;
 					}
 					else {
@@ -1452,7 +1486,8 @@ namespace LEXICO
 			{
 				switch (x.valor_parser) {
 				case "otros":
-					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );			leer();
+					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );
+					leer();
 					res = ntdos_puntos_opcionales(nodo.nuevoHijo("<dos_puntos_opcionales>",false, x.linea, nombre_archivo));
 					if(res != -1)
 						return res;
@@ -1475,7 +1510,8 @@ namespace LEXICO
 			{
 				switch (x.valor_parser) {
 				case "ensaye":
-					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );			leer();
+					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );
+					leer();
 					res = ntacciones_agrupadas(nodo.nuevoHijo("<acciones_agrupadas>",false, x.linea, nombre_archivo));
 					if(res != -1)
 						return res;
@@ -1570,7 +1606,8 @@ namespace LEXICO
 			{
 				switch (x.valor_parser) {
 				case "avise":
-					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );			leer();
+					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );
+					leer();
 					res = ntresto_avise(nodo.nuevoHijo("<resto_avise>",false, x.linea, nombre_archivo));
 					if(res != -1)
 						return res;
@@ -1593,16 +1630,19 @@ namespace LEXICO
 			{
 				switch (x.valor_parser) {
 				case "(":
-					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );			leer();
+					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );
+					leer();
 					if (x.valor_parser == "entra")
 					{
-						nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );					leer();
+						nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );
+						leer();
 						res = ntdefinicion_el(nodo.nuevoHijo("<definicion_el>",false, x.linea, nombre_archivo));
 						if(res != -1)
 							return res;
 						if (x.valor_parser == ")")
 						{
-							nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );						leer();
+							nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );
+							leer();
 							return res;
 						}
 						else {
@@ -1633,7 +1673,8 @@ namespace LEXICO
 			{
 				switch (x.valor_parser) {
 				case "nop":
-					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );			leer();
+					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );
+					leer();
 					return res;
 				// 53
 				default:
@@ -1763,7 +1804,8 @@ namespace LEXICO
 			{
 				switch (x.valor_parser) {
 				case "{":
-					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );			leer();
+					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );
+					leer();
 					return res;
 				// 57
 				default:
@@ -1782,7 +1824,8 @@ namespace LEXICO
 			{
 				switch (x.valor_parser) {
 				case "}":
-					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );			leer();
+					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );
+					leer();
 					return res;
 				// 58
 				default:
@@ -1801,13 +1844,15 @@ namespace LEXICO
 			{
 				switch (x.valor_parser) {
 				case "es":
-					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );			leer();
+					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );
+					leer();
 					res = ntexp_condicional(nodo.nuevoHijo("<exp_condicional>",false, x.linea, nombre_archivo));
 					if(res != -1)
 						return res;
 					if (x.valor_parser == "?")
 					{
-						nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );					leer();
+						nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );
+						leer();
 						res = ntresto_es(nodo.nuevoHijo("<resto_es>",false, x.linea, nombre_archivo));
 						return res;
 					}
@@ -1951,7 +1996,8 @@ namespace LEXICO
 			{
 				switch (x.valor_parser) {
 				case "si":
-					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );			leer();
+					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );
+					leer();
 					res = ntdos_puntos_opcionales(nodo.nuevoHijo("<dos_puntos_opcionales>",false, x.linea, nombre_archivo));
 					if(res != -1)
 						return res;
@@ -1974,7 +2020,8 @@ namespace LEXICO
 			{
 				switch (x.valor_parser) {
 				case "no":
-					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );			leer();
+					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );
+					leer();
 					res = ntdos_puntos_opcionales(nodo.nuevoHijo("<dos_puntos_opcionales>",false, x.linea, nombre_archivo));
 					if(res != -1)
 						return res;
@@ -1997,13 +2044,15 @@ namespace LEXICO
 			{
 				switch (x.valor_parser) {
 				case "copie":
-					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );			leer();
+					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );
+					leer();
 					res = ntexp(nodo.nuevoHijo("<exp>",false, x.linea, nombre_archivo));
 					if(res != -1)
 						return res;
 					if (x.valor_parser == "en")
 					{
-						nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );					leer();
+						nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );
+						leer();
 						res = ntdos_puntos_opcionales(nodo.nuevoHijo("<dos_puntos_opcionales>",false, x.linea, nombre_archivo));
 						if(res != -1)
 							return res;
@@ -2052,7 +2101,8 @@ namespace LEXICO
 			{
 				switch (x.valor_parser) {
 				case ",":
-					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );			leer();
+					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );
+					leer();
 					res = ntllamado(nodo.nuevoHijo("<llamado>",false, x.linea, nombre_archivo));
 					if(res != -1)
 						return res;
@@ -2103,13 +2153,15 @@ namespace LEXICO
 			{
 				switch (x.valor_parser) {
 				case "mientras":
-					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );			leer();
+					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );
+					leer();
 					res = ntexp_condicional(nodo.nuevoHijo("<exp_condicional>",false, x.linea, nombre_archivo));
 					if(res != -1)
 						return res;
 					if (x.valor_parser == "haga")
 					{
-						nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );					leer();
+						nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );
+						leer();
 						res = ntdos_puntos_opcionales(nodo.nuevoHijo("<dos_puntos_opcionales>",false, x.linea, nombre_archivo));
 						if(res != -1)
 							return res;
@@ -2136,19 +2188,22 @@ namespace LEXICO
 			{
 				switch (x.valor_parser) {
 				case "variando":
-					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );			leer();
+					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );
+					leer();
 					res = ntnombre_de_objeto(nodo.nuevoHijo("<nombre_de_objeto>",false, x.linea, nombre_archivo));
 					if(res != -1)
 						return res;
 					if (x.valor_parser == "desde")
 					{
-						nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );					leer();
+						nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );
+						leer();
 						res = ntexp_ad(nodo.nuevoHijo("<exp_ad>",false, x.linea, nombre_archivo));
 						if(res != -1)
 							return res;
 						if (x.valor_parser == "hasta")
 						{
-							nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );						leer();
+							nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );
+							leer();
 							res = ntexp_ad(nodo.nuevoHijo("<exp_ad>",false, x.linea, nombre_archivo));
 							if(res != -1)
 								return res;
@@ -2157,7 +2212,8 @@ namespace LEXICO
 								return res;
 							if (x.valor_parser == "haga")
 							{
-								nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );							leer();
+								nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );
+								leer();
 								res = ntdos_puntos_opcionales(nodo.nuevoHijo("<dos_puntos_opcionales>",false, x.linea, nombre_archivo));
 								if(res != -1)
 									return res;
@@ -2194,7 +2250,8 @@ namespace LEXICO
 			{
 				switch (x.valor_parser) {
 				case "con":
-					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );			leer();
+					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );
+					leer();
 					res = ntexp_ad(nodo.nuevoHijo("<exp_ad>",false, x.linea, nombre_archivo));
 					return res;
 				case "haga":
@@ -2216,7 +2273,8 @@ namespace LEXICO
 			{
 				switch (x.valor_parser) {
 				case "entre":
-					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );			leer();
+					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );
+					leer();
 					res = ntdos_puntos_opcionales(nodo.nuevoHijo("<dos_puntos_opcionales>",false, x.linea, nombre_archivo));
 					if(res != -1)
 						return res;
@@ -2242,7 +2300,8 @@ namespace LEXICO
 			{
 				switch (x.valor_parser) {
 				case ",":
-					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );			leer();
+					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );
+					leer();
 					res = ntnombre_de_objeto(nodo.nuevoHijo("<nombre_de_objeto>",false, x.linea, nombre_archivo));
 					if(res != -1)
 						return res;
@@ -2293,7 +2352,8 @@ namespace LEXICO
 			{
 				switch (x.valor_parser) {
 				case "muestre":
-					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );			leer();
+					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );
+					leer();
 					res = ntdos_puntos_opcionales(nodo.nuevoHijo("<dos_puntos_opcionales>",false, x.linea, nombre_archivo));
 					if(res != -1)
 						return res;
@@ -2349,7 +2409,8 @@ namespace LEXICO
 			{
 				switch (x.valor_parser) {
 				case ",":
-					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );			leer();
+					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );
+					leer();
 					res = ntresto_lista_muestre(nodo.nuevoHijo("<resto_lista_muestre>",false, x.linea, nombre_archivo));
 					return res;
 				case "muestre":
@@ -2436,7 +2497,8 @@ namespace LEXICO
 						return res;
 					if (x.valor_parser == "objeto")
 					{
-						nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );					leer();
+						nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );
+						leer();
 						res = ntdefinicion_el(nodo.nuevoHijo("<definicion_el>",false, x.linea, nombre_archivo));
 						if(res != -1)
 							return res;
@@ -2454,7 +2516,8 @@ namespace LEXICO
 						return res;
 					if (x.valor_parser == "objetos")
 					{
-						nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );					leer();
+						nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );
+						leer();
 						res = ntdefinicion_los(nodo.nuevoHijo("<definicion_los>",false, x.linea, nombre_archivo));
 						if(res != -1)
 							return res;
@@ -2482,7 +2545,8 @@ namespace LEXICO
 			{
 				switch (x.valor_parser) {
 				case "el":
-					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );			leer();
+					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );
+					leer();
 					return res;
 				case "objeto":
 					return res;
@@ -2503,7 +2567,8 @@ namespace LEXICO
 			{
 				switch (x.valor_parser) {
 				case "los":
-					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );			leer();
+					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );
+					leer();
 					return res;
 				case "objetos":
 					return res;
@@ -2529,7 +2594,8 @@ namespace LEXICO
 						return res;
 					if (x.valor_parser == "es")
 					{
-						nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );					leer();
+						nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );
+						leer();
 						res = ntun(nodo.nuevoHijo("<un>",false, x.linea, nombre_archivo));
 						if(res != -1)
 							return res;
@@ -2564,7 +2630,8 @@ namespace LEXICO
 						return res;
 					if (x.valor_parser == "son")
 					{
-						nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );					leer();
+						nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );
+						leer();
 						res = ntinstancia(nodo.nuevoHijo("<instancia>",false, x.linea, nombre_archivo));
 						return res;
 					}
@@ -2588,7 +2655,8 @@ namespace LEXICO
 			{
 				switch (x.valor_parser) {
 				case ",":
-					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );			leer();
+					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );
+					leer();
 					res = ntnombre_de_objeto(nodo.nuevoHijo("<nombre_de_objeto>",false, x.linea, nombre_archivo));
 					if(res != -1)
 						return res;
@@ -2613,10 +2681,12 @@ namespace LEXICO
 			{
 				switch (x.valor_parser) {
 				case "un":
-					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );			leer();
+					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );
+					leer();
 					return res;
 				case "una":
-					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );			leer();
+					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );
+					leer();
 					return res;
 				// 83
 				default:
@@ -2657,7 +2727,8 @@ namespace LEXICO
 			{
 				switch (x.valor_parser) {
 				case ":":
-					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );			leer();
+					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );
+					leer();
 					return res;
 				case "{":
 				case "objeto_cte_caracteres":
@@ -2800,7 +2871,8 @@ namespace LEXICO
 			{
 				switch (x.valor_parser) {
 				case "|":
-					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );			leer();
+					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );
+					leer();
 					res = ntexp_and(nodo.nuevoHijo("<exp_and>",false, x.linea, nombre_archivo));
 					if(res != -1)
 						return res;
@@ -2891,7 +2963,8 @@ namespace LEXICO
 			{
 				switch (x.valor_parser) {
 				case "&":
-					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );			leer();
+					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );
+					leer();
 					res = ntexp_igual(nodo.nuevoHijo("<exp_igual>",false, x.linea, nombre_archivo));
 					if(res != -1)
 						return res;
@@ -3080,7 +3153,8 @@ namespace LEXICO
 			{
 				switch (x.valor_parser) {
 				case "#":
-					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );			leer();
+					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );
+					leer();
 					res = ntexp_ad(nodo.nuevoHijo("<exp_ad>",false, x.linea, nombre_archivo));
 					if(res != -1)
 						return res;
@@ -3385,7 +3459,8 @@ namespace LEXICO
 			{
 				switch (x.valor_parser) {
 				case "^":
-					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );			leer();
+					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );
+					leer();
 					res = ntexp_oper(nodo.nuevoHijo("<exp_oper>",false, x.linea, nombre_archivo));
 					if(res != -1)
 						return res;
@@ -3468,15 +3543,18 @@ namespace LEXICO
 					res = ntexp_prim(nodo.nuevoHijo("<exp_prim>",false, x.linea, nombre_archivo));
 					return res;
 				case "~":
-					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );			leer();
+					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );
+					leer();
 					res = ntexp_oper(nodo.nuevoHijo("<exp_oper>",false, x.linea, nombre_archivo));
 					return res;
 				case "+":
-					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );			leer();
+					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );
+					leer();
 					res = ntexp_oper(nodo.nuevoHijo("<exp_oper>",false, x.linea, nombre_archivo));
 					return res;
 				case "-":
-					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );			leer();
+					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );
+					leer();
 					res = ntexp_oper(nodo.nuevoHijo("<exp_oper>",false, x.linea, nombre_archivo));
 					return res;
 				// 102
@@ -3527,13 +3605,15 @@ namespace LEXICO
 			{
 				switch (x.valor_parser) {
 				case "(":
-					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );			leer();
+					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );
+					leer();
 					res = ntexp(nodo.nuevoHijo("<exp>",false, x.linea, nombre_archivo));
 					if(res != -1)
 						return res;
 					if (x.valor_parser == ")")
 					{
-						nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );					leer();
+						nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );
+						leer();
 						return res;
 					}
 					else {
@@ -3556,7 +3636,8 @@ namespace LEXICO
 			{
 				switch (x.valor_parser) {
 				case "retornar":
-					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );			leer();
+					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );
+					leer();
 					res = ntexp(nodo.nuevoHijo("<exp>",false, x.linea, nombre_archivo));
 					return res;
 				// 105
@@ -3601,7 +3682,8 @@ namespace LEXICO
 			{
 				switch (x.valor_parser) {
 				case ".":
-					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );			leer();
+					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );
+					leer();
 					res = ntnombre_de_objeto(nodo.nuevoHijo("<nombre_de_objeto>",false, x.linea, nombre_archivo));
 					if(res != -1)
 						return res;
@@ -3721,13 +3803,15 @@ namespace LEXICO
 				case ")":
 					return res;
 				case "[":
-					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );			leer();
+					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );
+					leer();
 					res = ntmas_dimensiones_pars_mensaje(nodo.nuevoHijo("<mas_dimensiones_pars_mensaje>",false, x.linea, nombre_archivo));
 					if(res != -1)
 						return res;
 					if (x.valor_parser == "]")
 					{
-						nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );					leer();
+						nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );
+						leer();
 						return res;
 					}
 					else {
@@ -3750,7 +3834,8 @@ namespace LEXICO
 			{
 				switch (x.valor_parser) {
 				case ",":
-					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );			leer();
+					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );
+					leer();
 					res = ntmas_dimensiones_pars_mensaje(nodo.nuevoHijo("<mas_dimensiones_pars_mensaje>",false, x.linea, nombre_archivo));
 					return res;
 				case "]":
@@ -3849,7 +3934,8 @@ namespace LEXICO
 				case "]":
 					return res;
 				case "[":
-					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );			leer();
+					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );
+					leer();
 					res = ntexp_ad(nodo.nuevoHijo("<exp_ad>",false, x.linea, nombre_archivo));
 					if(res != -1)
 						return res;
@@ -3858,7 +3944,8 @@ namespace LEXICO
 						return res;
 					if (x.valor_parser == "]")
 					{
-						nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );					leer();
+						nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );
+						leer();
 						return res;
 					}
 					else {
@@ -3881,7 +3968,8 @@ namespace LEXICO
 			{
 				switch (x.valor_parser) {
 				case ",":
-					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );			leer();
+					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );
+					leer();
 					res = ntexp_ad(nodo.nuevoHijo("<exp_ad>",false, x.linea, nombre_archivo));
 					if(res != -1)
 						return res;
@@ -3939,10 +4027,12 @@ namespace LEXICO
 			{
 				switch (x.valor_parser) {
 				case "falso":
-					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );			leer();
+					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );
+					leer();
 					return res;
 				case "verdadero":
-					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );			leer();
+					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );
+					leer();
 					return res;
 				// 115
 				default:
@@ -3961,7 +4051,8 @@ namespace LEXICO
 			{
 				switch (x.valor_parser) {
 				case "objeto_cte_cantidad":
-					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );			leer();
+					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );
+					leer();
 					return res;
 				// 116
 				default:
@@ -3980,7 +4071,8 @@ namespace LEXICO
 			{
 				switch (x.valor_parser) {
 				case "objeto_cte_caracteres":
-					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );			leer();
+					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );
+					leer();
 					return res;
 				// 117
 				default:
@@ -3999,7 +4091,8 @@ namespace LEXICO
 			{
 				switch (x.valor_parser) {
 				case "objeto_cte_cadena":
-					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );			leer();
+					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );
+					leer();
 					return res;
 				// 118
 				default:
@@ -4018,10 +4111,12 @@ namespace LEXICO
 			{
 				switch (x.valor_parser) {
 				case "nula":
-					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );			leer();
+					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );
+					leer();
 					return res;
 				case "nulo":
-					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );			leer();
+					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );
+					leer();
 					return res;
 				// 119
 				default:
@@ -4040,15 +4135,18 @@ namespace LEXICO
 			{
 				switch (x.valor_parser) {
 				case ">":
-					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );			leer();
+					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );
+					leer();
 					res = ntresto1_oper_igual(nodo.nuevoHijo("<resto1_oper_igual>",false, x.linea, nombre_archivo));
 					return res;
 				case "<":
-					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );			leer();
+					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );
+					leer();
 					res = ntresto2_oper_igual(nodo.nuevoHijo("<resto2_oper_igual>",false, x.linea, nombre_archivo));
 					return res;
 				case "=":
-					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );			leer();
+					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );
+					leer();
 					return res;
 				// 120
 				default:
@@ -4067,10 +4165,12 @@ namespace LEXICO
 			{
 				switch (x.valor_parser) {
 				case "=":
-					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );			leer();
+					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );
+					leer();
 					return res;
 				case "<":
-					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );			leer();
+					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );
+					leer();
 					return res;
 				case "falso":
 				case "verdadero":
@@ -4102,10 +4202,12 @@ namespace LEXICO
 			{
 				switch (x.valor_parser) {
 				case "=":
-					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );			leer();
+					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );
+					leer();
 					return res;
 				case ">":
-					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );			leer();
+					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );
+					leer();
 					return res;
 				case "falso":
 				case "verdadero":
@@ -4137,10 +4239,12 @@ namespace LEXICO
 			{
 				switch (x.valor_parser) {
 				case "+":
-					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );			leer();
+					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );
+					leer();
 					return res;
 				case "-":
-					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );			leer();
+					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );
+					leer();
 					return res;
 				// 123
 				default:
@@ -4159,13 +4263,16 @@ namespace LEXICO
 			{
 				switch (x.valor_parser) {
 				case "/":
-					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );			leer();
+					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );
+					leer();
 					return res;
 				case "*":
-					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );			leer();
+					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );
+					leer();
 					return res;
 				case "%":
-					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );			leer();
+					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );
+					leer();
 					return res;
 				// 124
 				default:
@@ -4187,13 +4294,16 @@ namespace LEXICO
 					res = ntparametros(nodo.nuevoHijo("<parametros>",false, x.linea, nombre_archivo));
 					return res;
 				case "no_crear":
-					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );			leer();
+					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );
+					leer();
 					return res;
 				case "exclusiva":
-					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );			leer();
+					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );
+					leer();
 					return res;
 				case "exclusivo":
-					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );			leer();
+					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );
+					leer();
 					return res;
 				case "el":
 				case "objeto":
@@ -4240,7 +4350,8 @@ namespace LEXICO
 			{
 				switch (x.valor_parser) {
 				case "(":
-					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );			leer();
+					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );
+					leer();
 					res = ntflujo(nodo.nuevoHijo("<flujo>",false, x.linea, nombre_archivo));
 					if(res != -1)
 						return res;
@@ -4252,7 +4363,8 @@ namespace LEXICO
 						return res;
 					if (x.valor_parser == ")")
 					{
-						nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );					leer();
+						nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );
+						leer();
 						return res;
 					}
 					else {
@@ -4275,7 +4387,8 @@ namespace LEXICO
 			{
 				switch (x.valor_parser) {
 				case ",":
-					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );			leer();
+					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );
+					leer();
 					res = ntflujo(nodo.nuevoHijo("<flujo>",false, x.linea, nombre_archivo));
 					if(res != -1)
 						return res;
@@ -4451,7 +4564,8 @@ namespace LEXICO
 			{
 				switch (x.valor_parser) {
 				case ".":
-					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );			leer();
+					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );
+					leer();
 					res = ntnombre(nodo.nuevoHijo("<nombre>",false, x.linea, nombre_archivo));
 					if(res != -1)
 						return res;
@@ -4529,7 +4643,8 @@ namespace LEXICO
 			{
 				switch (x.valor_parser) {
 				case "nombre":
-					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );			leer();
+					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );
+					leer();
 					return res;
 				// 133
 				default:
@@ -4548,19 +4663,24 @@ namespace LEXICO
 			{
 				switch (x.valor_parser) {
 				case "sale":
-					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );			leer();
+					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );
+					leer();
 					return res;
 				case "deme":
-					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );			leer();
+					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );
+					leer();
 					return res;
 				case "doy":
-					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );			leer();
+					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );
+					leer();
 					return res;
 				case "entra":
-					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );			leer();
+					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );
+					leer();
 					return res;
 				case "bidireccional":
-					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );			leer();
+					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );
+					leer();
 					return res;
 				case "nombre":
 				case "objeto_cte_caracteres":
@@ -4592,7 +4712,8 @@ namespace LEXICO
 			{
 				switch (x.valor_parser) {
 				case "objeto_cte_cantidad":
-					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );			leer();
+					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );
+					leer();
 					return res;
 				// 135
 				default:
@@ -4611,7 +4732,8 @@ namespace LEXICO
 			{
 				switch (x.valor_parser) {
 				case "objeto_cte_caracteres":
-					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );			leer();
+					nodo.nuevoHijo( x.valor_real, true, x.linea, nombre_archivo );
+					leer();
 					return res;
 				// 136
 				default:
