@@ -85,7 +85,7 @@ namespace Reconocedor
 			try
 			{
 				
-				if (x == '+' || x == '-' || x == 48 || x == 49 || x == 50 || x == 51 || x == 52 || x == 53 || x == 54 || x == 55 || x == 56 || x == 57  || x == '.')
+				if (x == '+' || x == '-' || x == '0' || x == '1' || x == '2' || x == '3' || x == '4' || x == '5' || x == '6' || x == '7' || x == '8' || x == '9'  || x == '.')
 				{
 					valor_rt = ntsigno();
 					if (valor_rt != - 1)
@@ -167,7 +167,7 @@ namespace Reconocedor
 					
 					return valor_rt;
 				}
-				else if (x == 48 || x == 49 || x == 50 || x == 51 || x == 52 || x == 53 || x == 54 || x == 55 || x == 56 || x == 57  || x == '.')
+				else if (x == '0' || x == '1' || x == '2' || x == '3' || x == '4' || x == '5' || x == '6' || x == '7' || x == '8' || x == '9'  || x == '.')
 				{
 					
 					return valor_rt;
@@ -192,7 +192,7 @@ namespace Reconocedor
 			try
 			{
 				
-				if (x == '+' || x == '-' || x == 48 || x == 49 || x == 50 || x == 51 || x == 52 || x == 53 || x == 54 || x == 55 || x == 56 || x == 57)
+				if (x == '+' || x == '-' || x == '0' || x == '1' || x == '2' || x == '3' || x == '4' || x == '5' || x == '6' || x == '7' || x == '8' || x == '9')
 				{
 					valor_rt = ntsigno();
 					if (valor_rt != - 1)
@@ -223,7 +223,7 @@ namespace Reconocedor
 			try
 			{
 				
-				if (x == 48 || x == 49 || x == 50 || x == 51 || x == 52 || x == 53 || x == 54 || x == 55 || x == 56 || x == 57)
+				if (x == '0' || x == '1' || x == '2' || x == '3' || x == '4' || x == '5' || x == '6' || x == '7' || x == '8' || x == '9')
 				{
 					valor_rt = ntdigito();
 					if (valor_rt != - 1)
@@ -254,7 +254,7 @@ namespace Reconocedor
 			try
 			{
 				
-				if (x == 48 || x == 49 || x == 50 || x == 51 || x == 52 || x == 53 || x == 54 || x == 55 || x == 56 || x == 57)
+				if (x == '0' || x == '1' || x == '2' || x == '3' || x == '4' || x == '5' || x == '6' || x == '7' || x == '8' || x == '9')
 				{
 					valor_rt = ntenterosinsigno();
 					
@@ -285,7 +285,7 @@ namespace Reconocedor
 			try
 			{
 				
-				if (x == 48 || x == 49 || x == 50 || x == 51 || x == 52 || x == 53 || x == 54 || x == 55 || x == 56 || x == 57)
+				if (x == '0' || x == '1' || x == '2' || x == '3' || x == '4' || x == '5' || x == '6' || x == '7' || x == '8' || x == '9')
 				{
 					valor_rt = ntenterosinsigno();
 					if (valor_rt != - 1)
