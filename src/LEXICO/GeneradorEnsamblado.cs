@@ -1220,15 +1220,15 @@ namespace LEXICO
 					apilarContenedorInstrucciones(cont);
 					if (con_variable)
 					{
-						Tipo tipo_class=existeClase(tipo);
-						if (tipo_class!=null)
+						Tipo tipo_clase=existeClase(tipo);
+						if (tipo_clase!=null)
 						{
 							Nombre_de_objeto obj=new Nombre_de_objeto();
 							obj.dimensiones=new ArrayList();
 							obj.es_arreglo=false;
 							obj.estatico=false;
 							obj.nombre=nombre;
-							obj.tipo=tipo_class;
+							obj.tipo=tipo_clase;
 							obj.visibilidad=Visibilidad.en_metodo;
 							tabla_objetos.Add(obj);
 							nuevoObjeto();
@@ -1540,8 +1540,8 @@ namespace LEXICO
 					cmm.Name="Main";
 					cmm.Parameters.Add(new CodeParameterDeclarationExpression(new CodeTypeReference("String[]"),"args"));
                     agregarMetodo(cmm);
-                    CodeSnippetStatement sss = new CodeSnippetStatement("MessageBox.Show(\"Lexico V3.0\\n\\nhttp://www.sitio.example\");");
-                    cmm.Statements.Add(sss);
+                    CodeSnippetStatement saludo = new CodeSnippetStatement("MessageBox.Show(\"Lexico V3.0\\n\\nhttp://www.sitio.example\");");
+                    cmm.Statements.Add(saludo);
 					contexto_seccion_actual=ContextoMiembro.metodo;
 					ContenedorInstrucciones cont=new ContenedorInstrucciones();
 					cont.contenedor=cmm;
@@ -1762,14 +1762,14 @@ namespace LEXICO
 					desapilarContexto();
 					string expresion=desapilarBuffer();
 					contador_while++;
-					string nombr_var="var_cic_while_while"+contador_while.ToString();
-					CodeVariableDeclarationStatement cvar=new CodeVariableDeclarationStatement(typeof(int),nombr_var);
+					string nombre_var="var_cic_while_while"+contador_while.ToString();
+					CodeVariableDeclarationStatement cvar=new CodeVariableDeclarationStatement(typeof(int),nombre_var);
 					cvar.InitExpression=new CodeSnippetExpression("0");
 					CodeIterationStatement cic=new CodeIterationStatement();
 					cic.InitStatement=cvar;
 					cic.TestExpression=new CodeSnippetExpression(expresion);
-					cic.IncrementStatement=new CodeAssignStatement(new CodeSnippetExpression(nombr_var),new CodeSnippetExpression("0"));
-					cic.Statements.Add(new CodeSnippetExpression(nombr_var+" = "+nombr_var+" + "+nombr_var));
+					cic.IncrementStatement=new CodeAssignStatement(new CodeSnippetExpression(nombre_var),new CodeSnippetExpression("0"));
+					cic.Statements.Add(new CodeSnippetExpression(nombre_var+" = "+nombre_var+" + "+nombre_var));
 					agregar_instruccion(cic);
 					ContenedorInstrucciones cont=new ContenedorInstrucciones();
 					cont.contenedor=cic;
@@ -3249,10 +3249,10 @@ namespace LEXICO
 							else
 							{
 								//Revisamos si _no1_ posee un evento con ese nombre
-								Mensaje? variable_tipo=Tipo.existeEvento(clase1,no2.nombre);
-								if (variable_tipo!=null)
+								Mensaje? evento=Tipo.existeEvento(clase1,no2.nombre);
+								if (evento!=null)
 								{
-									agregar_a_buffer(variable_tipo.Value.nombre);
+									agregar_a_buffer(evento.Value.nombre);
 								}
 								else
 								{
