@@ -47,7 +47,7 @@ namespace LEXICO
             cantidad.Members.Add(get);
 
             CodeSnippetTypeMember igualar =new CodeSnippetTypeMember("\tpublic override bool Equals(object obj){");
-            CodeSnippetTypeMember igualar2 = new CodeSnippetTypeMember("\t\tif (obj.GetType() != typeof(Cantidad))\t\t\treturn false;\n\t\tCantidad aux = (Cantidad)obj;\n\t\treturn (aux == this);\n\n\t}");
+            CodeSnippetTypeMember igualar2 = new CodeSnippetTypeMember("\t\tif (obj == null || obj.GetType() != typeof(Cantidad))\t\t\treturn false;\n\t\tCantidad aux = (Cantidad)obj;\n\t\treturn (aux == this);\n\n\t}");
             cantidad.Members.Add(igualar);
             cantidad.Members.Add(igualar2);
 
@@ -231,7 +231,7 @@ namespace LEXICO
             entre.Attributes = MemberAttributes.Public | MemberAttributes.Final;
             CodeSnippetTypeMember variables = new CodeSnippetTypeMember("private static Form ventana; \nprivate static Label var;\nprivate static TextBox texto;\nprivate static Button boton;\nprivate static string valor = \"\"; \n\n");
             entre.Members.Add(variables);
-            CodeSnippetTypeMember funcion = new CodeSnippetTypeMember("public static string Dialogo_entre(string titulo)\n{\ncrear_ventana(titulo);\nventana.ShowDialog();\nreturn valor;\n}");
+            CodeSnippetTypeMember funcion = new CodeSnippetTypeMember("public static string Dialogo_entre(string titulo)\n{\nvalor = \"\";\ncrear_ventana(titulo);\nventana.ShowDialog();\nventana.Dispose();\nreturn valor;\n}");
             entre.Members.Add(funcion);
             CodeSnippetTypeMember ventana = new CodeSnippetTypeMember(
                 "\n\nprivate static void crear_ventana(string nombre)\n{   \nventana = new Form();\nventana.Text = \"Entre: \" + nombre;\nventana.ClientSize = new System.Drawing.Size(305, 140);\nventana.MinimumSize = new System.Drawing.Size(305, 140);\nventana.MaximumSize = new System.Drawing.Size(305, 140);\nventana.MaximizeBox = false;\nventana.MinimizeBox = false;\nventana.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;\nventana.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;\nvar = new Label();\nvar.Text = nombre + \":\";\nvar.SetBounds(10, 10, 280, 25);\nventana.Controls.Add(var);\ntexto = new TextBox();\ntexto.KeyDown += keyup;\ntexto.SetBounds(10, 35, 280, 25);\nventana.Controls.Add(texto);\nboton = new Button();\nboton.Text = \"Aceptar\";\nboton.SetBounds(112, 70, 80, 25); \nboton.Click += clic;\nboton.Focus();\nventana.Controls.Add(boton);\n}");
@@ -251,7 +251,7 @@ namespace LEXICO
             entre.Attributes = MemberAttributes.Public | MemberAttributes.Final;
             CodeSnippetTypeMember variables = new CodeSnippetTypeMember("private static Form ventana; \nprivate static Label var;\nprivate static TextBox texto;\nprivate static Button boton;\nprivate static string valor = \"\"; \n\n");
             entre.Members.Add(variables);
-            CodeSnippetTypeMember funcion = new CodeSnippetTypeMember("public static string Dialogo_entre(string titulo)\n{\ncrear_ventana(titulo);\nventana.ShowDialog();\nreturn valor;\n}");
+            CodeSnippetTypeMember funcion = new CodeSnippetTypeMember("public static string Dialogo_entre(string titulo)\n{\nvalor = \"\";\ncrear_ventana(titulo);\nventana.ShowDialog();\nventana.Dispose();\nreturn valor;\n}");
             entre.Members.Add(funcion);
             CodeSnippetTypeMember ventana = new CodeSnippetTypeMember(
                 "\n\nprivate static void crear_ventana(string nombre)\n{   \nventana = new Form();\nventana.Text = \"Entre: \" + nombre;\nventana.ClientSize = new System.Drawing.Size(240, 100);\nventana.MaximizeBox = false;\nventana.MinimizeBox = false;\nventana.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;\nvar = new Label();\nvar.Text = nombre + \":\";\nvar.Size = new Size(234, 20);\nvar.Location = new Point(3, 14);\nventana.Controls.Add(var);\ntexto = new TextBox();\ntexto.KeyDown += keyup;\ntexto.Size = new Size(234, 21);\ntexto.Location = new Point(3, 37);\nventana.Controls.Add(texto);\nboton = new Button();\nboton.Text = \"Aceptar\";\nboton.Size = new Size(72, 20);\nboton.Location = new Point(3, 64);\nboton.Click += clic;\nboton.Focus();\nventana.Controls.Add(boton);\n}");
@@ -304,7 +304,7 @@ namespace LEXICO
             CodeSnippetTypeMember set = new CodeSnippetTypeMember("\t\tpublic void set(object val){\n\t\t\tthis.valor = val.ToString();\n\t\t}");
             caracter.Members.Add(set);
 
-            CodeSnippetTypeMember abajo = new CodeSnippetTypeMember("static public bool operator <(Caracter una, Caracter otra){return string.Compare(una.get(), otra.get()) == -1;}");
+            CodeSnippetTypeMember abajo = new CodeSnippetTypeMember("static public bool operator <(Caracter una, Caracter otra){return string.Compare(una.get(), otra.get()) < 0;}");
             caracter.Members.Add(abajo);
 
             CodeSnippetTypeMember arriba = new CodeSnippetTypeMember("static public bool operator >(Caracter una, Caracter otra) { return string.Compare(una.get(), otra.get()) > 0; }");
@@ -322,10 +322,10 @@ namespace LEXICO
             CodeSnippetTypeMember diferente = new CodeSnippetTypeMember("static public bool operator !=(Caracter una, Caracter otra) { return una.get() != otra.get(); }");
             caracter.Members.Add(diferente);
 
-            CodeSnippetTypeMember equals = new CodeSnippetTypeMember("public override bool Equals(object obj){if (obj.GetType() != typeof(Caracter))return false;Caracter aux = (Caracter)obj; return (aux == this);}");
+            CodeSnippetTypeMember equals = new CodeSnippetTypeMember("public override bool Equals(object obj){if (obj == null || obj.GetType() != typeof(Caracter))return false;Caracter aux = (Caracter)obj; return (aux == this);}");
             caracter.Members.Add(equals);
 
-            CodeSnippetTypeMember hashcode = new CodeSnippetTypeMember("public override int GetHashCode(){ return base.GetHashCode();}");
+            CodeSnippetTypeMember hashcode = new CodeSnippetTypeMember("public override int GetHashCode(){ return valor == null ? 0 : valor.GetHashCode();}");
             caracter.Members.Add(hashcode);
 
             CodeSnippetTypeMember length = new CodeSnippetTypeMember("public int Length { get { return this.valor.Length; } }");

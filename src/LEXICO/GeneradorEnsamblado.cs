@@ -314,7 +314,7 @@ namespace LEXICO
 				Tarea tar=new Tarea(archivo,diccionario);
 				if (!tar.iniciar())
 				{
-					System.Environment.Exit(0);
+					System.Environment.Exit(1);
 				}
 				raiz_arbol.hijos.Add(tar.raiz);
 			}
@@ -2230,7 +2230,9 @@ namespace LEXICO
 		
 		private ArrayList desapilarContadorLlamado()
 		{
-			return (ArrayList)pila_longitud_llamado[pila_longitud_llamado.Count-1];
+			ArrayList ultimo=(ArrayList)pila_longitud_llamado[pila_longitud_llamado.Count-1];
+			pila_longitud_llamado.RemoveAt(pila_longitud_llamado.Count-1);
+			return ultimo;
 		}
 
 		private void configurarLlamado()
@@ -4055,6 +4057,7 @@ namespace LEXICO
 				CompilerResults crs=provider.CompileAssemblyFromDom(param,unidad);
 				if (crs.Errors.HasErrors) 
 				{
+					Environment.ExitCode=1;
 					mostrarnl("ERRORES .NET:");
 					for (int i=crs.Errors.Count-1;i>=0;i--)
 					{
@@ -4068,6 +4071,7 @@ namespace LEXICO
             }
             catch (Exception ex)
 			{
+				Environment.ExitCode=1;
 				mostrarnl("ERROR generando ensamblado");
 				mostrarnl(ex.Message);
 				mostrarnl(ex.StackTrace);
@@ -4078,6 +4082,7 @@ namespace LEXICO
 		private void error(string mensaje)
 		{
 			paso_por_error=true;
+			Environment.ExitCode=1;
 			mostrarnl("ERROR: "+mensaje);
 		}
 
@@ -4094,7 +4099,7 @@ namespace LEXICO
 			{
 				archivo_sal.Close();
 			}
-			Environment.Exit(0);
+			Environment.Exit(1);
 		}
 	}
 }

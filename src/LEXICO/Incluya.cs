@@ -166,12 +166,13 @@ namespace LEXICO
 				System.Windows.Forms.RichTextBox rtb = new System.Windows.Forms.RichTextBox();
 				rtb.LoadFile(nombre,RichTextBoxStreamType.PlainText);  
 				texto = rtb.Text;
+				rtb.Dispose();
 			}
 			catch(System.Exception e)
 			{
 				System.Console.WriteLine("(LEXICO) Error leyendo el archivo " + nombre);
 				System.Console.WriteLine(e.Message);
-				Environment.Exit(0);
+				Environment.Exit(1);
 			}
 		}
 

@@ -112,7 +112,7 @@ namespace JALBETRO
             else
             {
                 Console.WriteLine("(LEXICO) No se encuentra la variable de entorno windir.");
-                Environment.Exit(0);
+                Environment.Exit(1);
             }
         }
         /// <summary>
@@ -325,7 +325,7 @@ namespace JALBETRO
             {
                 this.imprimir_informacion();
             }
-            Environment.Exit(0);
+            Environment.Exit(1);
         }
         /// <summary>
         /// Escribe en consola la ayuda de la aplicación. Muestra los parámetros de compilación en consola.

@@ -55,17 +55,17 @@ namespace LEXICO
           if (sup==inf)
           {
              Type t=((Type)tipos[sup]);
-             if (t.Name.ToLower()==nombre.ToLower() && t.Namespace.ToLower()==ns.ToLower())
+             if (t.Name.ToLower()==nombre.ToLower() && t.Namespace!=null && t.Namespace.ToLower()==ns.ToLower())
                 return t;
              return null;   
           }   
           if (sup-inf==1)
           {
              Type t=((Type)tipos[sup]);
-             if (t.Name.ToLower()==nombre.ToLower() && t.Namespace.ToLower()==ns.ToLower())
+             if (t.Name.ToLower()==nombre.ToLower() && t.Namespace!=null && t.Namespace.ToLower()==ns.ToLower())
                 return t;
              Type aux=((Type)tipos[inf]);   
-             if (aux.Name.ToLower()==nombre.ToLower() && aux.Namespace.ToLower()==ns.ToLower())
+             if (aux.Name.ToLower()==nombre.ToLower() && aux.Namespace!=null && aux.Namespace.ToLower()==ns.ToLower())
                 return aux;
              return null;
           }

@@ -293,12 +293,13 @@ namespace LEXICO
 				System.Windows.Forms.RichTextBox temp = new System.Windows.Forms.RichTextBox();
 				temp.LoadFile(nombre, System.Windows.Forms.RichTextBoxStreamType.PlainText);
 				texto = temp.Text;
+				temp.Dispose();
 			}
 			catch(Exception e)
 			{
 				System.Console.WriteLine( "(LEXICO) Error leyendo el archivo " + nombre);
 				System.Console.WriteLine( e.Message );
-				System.Environment.Exit(0);
+				System.Environment.Exit(1);
 			}
 		}
 		

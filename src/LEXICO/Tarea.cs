@@ -4761,12 +4761,13 @@ namespace LEXICO
 				System.Windows.Forms.RichTextBox rtb = new System.Windows.Forms.RichTextBox();
 				rtb.LoadFile(nombre, System.Windows.Forms.RichTextBoxStreamType.PlainText);
 				texto = rtb.Text;
+				rtb.Dispose();
 			}
 			catch (Exception e)
 			{
 				Console.WriteLine("(LEXICO) Error leyendo el archivo " + nombre);
 				Console.WriteLine(e.Message);
-				Environment.Exit(0);
+				Environment.Exit(1);
 			}
 		}
 

@@ -236,7 +236,7 @@ namespace LEXICO_compiler
                     {
                         temporal.tipo = tipotoken.ninguno;
                         System.Console.WriteLine("(LEXICO) Error: Comentario sin cerrar en línea "+this.linea);
-                        System.Environment.Exit(0);
+                        System.Environment.Exit(1);
                         return temporal;
                     }
                     else {
@@ -272,6 +272,8 @@ namespace LEXICO_compiler
                         if (posterior == -1)
                         {
                             temporal.tipo = tipotoken.ninguno;
+                            System.Console.WriteLine("(LEXICO) Error: Cadena sin cerrar en línea "+this.linea);
+                            System.Environment.Exit(1);
                             return temporal;
                         }
                         else
@@ -290,11 +292,11 @@ namespace LEXICO_compiler
                     temporal.tipo = tipotoken.objeto_cte_caracteres;
                     temporal.valor_parser = "objeto_cte_caracteres";
                     this.pos_actual = posterior + 1;
-                    string palabra = this.sincomentarios.Substring(this.pos_actual, posterior - this.pos_actual + 1);
-                    int cont2 = palabra.IndexOf("\\n", 0);
+                    string palabra = temporal.valor_real;
+                    int cont2 = palabra.IndexOf("\n", 0);
                     while (cont2 != -1)
                     {
-                        cont2 = palabra.IndexOf("\\n", cont2 + 1);
+                        cont2 = palabra.IndexOf("\n", cont2 + 1);
                         this.linea++;
                     }
                     return temporal;
@@ -302,6 +304,8 @@ namespace LEXICO_compiler
                 }
                 else {
                     temporal.tipo = tipotoken.ninguno;
+                    System.Console.WriteLine("(LEXICO) Error: Cadena sin cerrar en línea "+this.linea);
+                    System.Environment.Exit(1);
                     return temporal;                    
                 }
             }

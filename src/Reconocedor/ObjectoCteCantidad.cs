@@ -326,7 +326,7 @@ namespace Reconocedor
 				if (x == '.')
 				{
 					leer();
-					valor_rt = ntenterosinsigno();
+					valor_rt = ntrestoess();
 					
 					return valor_rt;
 				}

@@ -67,7 +67,7 @@ namespace Reconocedor
 			//lee el primer caracter del texto a reconocer
 			leer();
 			int r = ntobjetoctecaracteres();
-			if (x == '$' && r == - 1)
+			if (x == '$' && r == - 1 && pos == caracteres.Length - 1)
 			{
 				return - 1;
 			}

@@ -17,6 +17,8 @@ namespace LEXICO.Tests
         public static readonly string windir = Path.Combine(Raiz(), "stubs/windir");
         public static readonly string ruta_net = Path.Combine(windir, "Microsoft.NET/Framework/v2.0.50727");
         public readonly string carpeta = Path.Combine(Path.GetTempPath(), "lexico_" + Guid.NewGuid().ToString("N"));
+        /// <summary>The exit code of the last run.</summary>
+        public int codigo_salida;
 
         /// <param name="archivos">Pairs of file name and content.</param>
         public Compilacion(params string[] archivos)
@@ -47,6 +49,7 @@ namespace LEXICO.Tests
             {
                 string salida = p.StandardOutput.ReadToEnd();
                 p.WaitForExit();
+                codigo_salida = p.ExitCode;
                 return salida;
             }
         }

@@ -67,6 +67,7 @@ publicos:
             Compilacion c = new Compilacion("prog.lx", "tarea\n{\n\tXibalbá.Uku_Pacha(\"int x = ;\")\n}\n");
             string salida = c.Compilar("prog.lx", "/tipo:escritorio");
             Assert.Contains("(LEXICO) ERRORES .NET:", salida);
+            Assert.Equal(1, c.codigo_salida);
             Assert.DoesNotContain("Compilación exitosa", salida);
         }
 

@@ -91,6 +91,7 @@ clase Segunda derivada_de Form
             Assert.Contains("(LEXICO) ERROR: No se especificó un archivo.", c.Compilar("falta.lx", "/tipo:escritorio"));
             Assert.Contains("(LEXICO) ERROR: Archivo desconocido.", c.Compilar("prog.txt", "/tipo:escritorio"));
             Assert.Contains("en la línea 4", c.Compilar("malo.lx", "/tipo:escritorio"));
+            Assert.Equal(1, c.codigo_salida);
             Assert.Contains("No se esperaba \"!\" en la línea 16", c.Compilar("signo.lx", "/tipo:escritorio"));
             Assert.Contains("No se esperaba \"a$b\"", c.Compilar("dolar.lx", "/tipo:escritorio"));
         }
